@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public enum ELEMENTTYPE
+{
+    FIRE,WATER,SAN,DARK
+}

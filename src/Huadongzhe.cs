@@ -1,0 +1,166 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Combat behaviour for this unit. Each hit adds SAN element damage equal to 15% of currentATK on
+/// top of the physical hit.
+/// </summary>
+public class Huadongzhe : MonoBehaviour
+{
+    public Enemy enemy;
+    public EnemyBUFF enemyBUFF;
+    public EnemyAttack enemyAttack;
+    public GameObject spine;
+    public Animator animator;
+    public EnemyMove enemyMove;
+    public List<GameObject> target;
+    public bool alive;
+    private Coroutine attackcoroutine;
+    public float attackdamagetime;
+    public float atkmotivationtime;
+    public float attackTimer;
+    public float atkmotivationtimer;
+    public AudioSource audioSource;
+    void Start()
+    {       
+        AudioManager.Instance.AddAudioSource(audioSource);
+        enemyBUFF = gameObject.GetComponent<EnemyBUFF>();
+        enemyAttack = gameObject.GetComponent<EnemyAttack>();
+        enemy=gameObject.GetComponent<Enemy>();
+        spine = enemy.spine;
+        animator = spine.GetComponent<Animator>();
+        enemyMove = gameObject.GetComponent<EnemyMove>();
+        atkmotivationtime = enemyAttack.atkmotivationtime;
+        attackdamagetime = enemyAttack.attackdamagetime;
+        alive = true;
+        
+        // Only BLUE and RED are handled. Any other faction leaves target null.
+        if (enemy.faction == FACTION.BLUE)
+        {
+            target = EnemyManager.Instance.RedEnemies;
+        }
+        if (enemy.faction == FACTION.RED)
+        {
+            target = EnemyManager.Instance.BlueEnemies;
+        }
+    }
+
+    void Update()
+    {
+        // Stun-like states cancel pending hits and clear timers so an attack can start right after
+        // recovery.
+        if (enemy.isxuanyun || enemy.isdongjie)
+        {
+            StopAllCoroutines();
+            attackTimer = 0f;
+            atkmotivationtimer = 0f;
+        }
+        // A pending attack is cancelled while iszhanli is set and a BlockUnit exists. Xuanyun
+        // stops the attack animation.
+        if (attackTimer > 0f && enemy.iszhanli && enemyMove.BlockUnit != null)
+        {
+            attackTimer = 0f;
+            if (attackcoroutine != null)
+            {
+                StopCoroutine(attackcoroutine);
+            }
+
+            animator.SetTrigger("Xuanyun");
+        }
+        // The 0.4 margin added to currentATDS keeps a unit at the range edge from flickering in
+        // and out of range.
+        if (enemy.alive && enemyMove.closestTarget != null && enemyMove.closestTarget.GetComponent<Enemy>().alive && 
+            !enemyMove.closestTarget.GetComponent<Enemy>().isUntargetable 
+            && !PathFinder.Instance.IsObstacle(PathFinder.Instance.WorldToGrid(gameObject.transform.position))
+            && Vector3.Distance(enemyMove.closestTarget.transform.position, gameObject.transform.position) < enemy.currentATDS + 0.4f && attackTimer <= 0.0f && !enemy.isxuanyun && !enemy.isdongjie)
+        {
+            // This return also skips the countdown and the EnemyAttack sync for this frame.
+            if (enemy.iszhanli && enemyMove.BlockUnit != null) return;
+            Attack();
+            attackTimer = enemy.currentATI;
+            atkmotivationtimer = atkmotivationtime;
+        }
+        if (attackTimer > 0f)
+        {
+            attackTimer -= Time.deltaTime;
+        }
+        if (atkmotivationtimer > 0f)
+        {
+            atkmotivationtimer -= Time.deltaTime;
+        }
+        // EnemyAttack mirrors these timers so other components can read the attack state.
+        enemyAttack.attackTimer = attackTimer;
+        enemyAttack.atkmotivationtimer = atkmotivationtimer;
+
+        if (!enemy.alive && alive)
+        {
+            alive = false;
+            StopAllCoroutines();
+        }
+        // This comes after Attack, so stun-like states win over the speed set in WaitDamage.
+        if (enemy.isxuanyun || enemy.isdongjie)
+        {
+            animator.speed = 0f;
+        }
+    }
+    private void Attack()
+    {
+        animator.SetBool("IsMoving", false);
+        enemyMove.SetClip();
+        attackcoroutine = StartCoroutine(WaitDamage(attackdamagetime, enemyMove.closestTarget));
+    }
+    /// <summary>
+    /// The hit delay scales by currentATI / BASEATI. For example, currentATI 3 and BASEATI 2 give
+    /// animation speed 0.67 and a delay of time * 1.5.
+    /// </summary>
+    IEnumerator WaitDamage(float time, GameObject target)
+    {
+        //防止暂离吃重重置后的攻击
+        yield return new WaitForSeconds(0.01f);
+        attackTimer = enemy.currentATI;
+        atkmotivationtimer = atkmotivationtime * enemy.currentATI / enemy.BASEATI;
+        animator.SetTrigger("Attack");
+        
+        animator.speed = enemy.BASEATI / enemy.currentATI;
+        
+        yield return new WaitForSeconds(time * enemy.currentATI / enemy.BASEATI); 
+        
+        // A target lost during the wind-up gets no damage, and the timers reset so the unit can
+        // move.
+        if (target != null && target.GetComponent<Enemy>().alive)
+        {
+            if (enemy.iszhanli && enemyMove.BlockUnit != null)
+            {
+                attackTimer = 0;
+                yield return null;
+            }
+            Enemy enemy1 = target.GetComponent<Enemy>();
+            // While mabitimes is above 0, a shock effect replaces the hit and one charge is used
+            // up.
+            if (enemy.mabitimes == 0)
+            {
+                Instantiate(EnemyManager.Instance.damageeffectyellow, target.transform.position + new Vector3(0, 0.3f, 0.3f), Quaternion.identity);
+                audioSource.Play();
+                enemy1.TakeDamage(enemy, enemy.currentATK, DAMAGETYPE.PHYSICAL);
+                enemy1.ElementDamage(enemy.currentATK * 0.15f, ELEMENTTYPE.SAN);
+            }
+            if (enemy.mabitimes > 0)
+            {
+                enemy.TriggerShockEffect();
+                enemy.mabitimes--;
+                yield return null;
+            }
+        }
+        else
+        {
+            // 播放Xuanyun动画
+            animator.SetTrigger("Xuanyun");
+            // 设置timer为0，允许被动移动
+            attackTimer = 0f;
+            atkmotivationtimer = 0f;
+            enemyAttack.atkmotivationtimer = 0f;
+            enemyAttack.attackTimer = 0f;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class SuiguBuff : MonoBehaviour
+{
+    public float timer;
+    private void Start()
+    {
+        // Lowers defence by a flat 0.5 on arrival; the matching +0.5 runs only when the timer
+        // expires, not on the undead removal path.
+        gameObject.GetComponent<EnemyBUFF>().DEFAD -= 0.5f;
+    }
+    private void Update()
+    {
+        timer -= Time.deltaTime;
+        if (timer <= 0)
+        {
+            gameObject.GetComponent<EnemyBUFF>().DEFAD += 0.5f;
+            // Destroy(this) removes only this component, leaving the unit and its EnemyBUFF in
+            // place.
+            Destroy(this);
+        }
+        if (gameObject.GetComponent<Enemy>().isUndead)
+        {
+            Destroy(this);
+        }
+    }
+
+}
