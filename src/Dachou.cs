@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using static Bullet;
 
 /// <summary>
 /// Combat driver for a unit that either fires a projectile at range or strikes its blocker in

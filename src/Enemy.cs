@@ -64,6 +64,8 @@ public class Enemy : MonoBehaviour
     public bool isElementinvincible;
     public bool isUntargetable;
     public bool isYinni;
+    public bool isLimiro;
+    public bool isLabel;
     public int mabitimes;
     private float darktimer;
     private float darkdamagetimer;

@@ -45,6 +45,7 @@ public class EnemyMove : MonoBehaviour
     bool isScaling;
     public bool isnotmove;
     public bool israndommove;
+    public int level;
 
     //本运行周期记录数据
     public List<GameObject> NormalUnits;

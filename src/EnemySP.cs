@@ -16,7 +16,7 @@ public class EnemySP : MonoBehaviour
     }
 
     /// <summary>
-    /// ATK meters only rise through AddSP. DEF meters fall through AddSP and also drain 1 per
+    /// ATK meters only rise through AddSP. AUTO meters fall through AddSP and also drain 1 per
     /// second while not locked, stopping at or just below 0.
     /// </summary>
     void Update()
@@ -27,7 +27,7 @@ public class EnemySP : MonoBehaviour
             if (notimer <= 0) { isunadd = false; }
         }
 
-        if (sptype == SPtype.DEF && !isunadd && SP > 0)
+        if (sptype == SPtype.AUTO && !isunadd && SP > 0)
         {
             SP -= Time.deltaTime;
         }
@@ -44,7 +44,7 @@ public class EnemySP : MonoBehaviour
         {
             SP += num;
         }
-        else if (sptype == SPtype.DEF)
+        else if (sptype == SPtype.AUTO)
         {      
             SP -= num;
         }

@@ -11,7 +11,7 @@ namespace Unity.VisualScripting.Generated.Aot
     /// linker keeps it whether or not anything calls it.
     /// </summary>
     [UnityEngine.Scripting.Preserve]
-    public class AotStubs
+    public partial class AotStubs
 	{
 		/// <summary>
 		/// Stub names follow Type_op_Name, where op_Name is the CLR special name of the operator;

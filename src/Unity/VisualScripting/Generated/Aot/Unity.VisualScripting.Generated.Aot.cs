@@ -6,7 +6,7 @@ namespace Unity.VisualScripting.Generated.Aot
     /// when run.
     /// </summary>
     [global::UnityEngine.Scripting.PreserveAttribute]
-    public class AotStubs
+    public partial class AotStubs
     {
         /// <summary>
         /// Keeps the bool conversion of UnityEngine.Object for visual scripts. The suffix follows

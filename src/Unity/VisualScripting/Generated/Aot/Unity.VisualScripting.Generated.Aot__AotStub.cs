@@ -12,7 +12,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// and stripping does not remove them.
 	/// </summary>
 	[UnityEngine.Scripting.Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// Every method here is meant to be referenced, never run. Its body only touches the
