@@ -89,16 +89,16 @@ public class EnemyMove : MonoBehaviour
         enemyManager = EnemyManager.Instance;
 
         // target and ourteam share the manager's list objects rather than copies, so units added
-        // or removed there show up here without refreshing. A RED unit takes RedEnemies as target.
+        // or removed there show up here without refreshing. A RED unit takes BlueEnemies as target.
         if (enemy.faction == FACTION.RED)
-        {
-            target = enemyManager.RedEnemies;
-            ourteam = enemyManager.BlueEnemies;
-        }
-        else
         {
             target = enemyManager.BlueEnemies;
             ourteam = enemyManager.RedEnemies;
+        }
+        else
+        {
+            target = enemyManager.RedEnemies;
+            ourteam = enemyManager.BlueEnemies;
         }
 
         // Preview units skip wandering and keep the TargetPosition they were given; every unit
