@@ -280,7 +280,7 @@ namespace Douququ.Host
 
         static KeyCode Key(string name) => (KeyCode)Enum.Parse(typeof(KeyCode), name.Length == 1 && char.IsDigit(name[0]) ? "Alpha" + name : name, true);
 
-        static string Path(Transform top, Transform t) => t == top ? t.name : t.parent == top ? t.name : Path(top, t.parent) + "/" + t.name;
+        static string PathUnder(Transform top, Transform t) => t == top ? t.name : t.parent == top ? t.name : PathUnder(top, t.parent) + "/" + t.name;
 
         /// <summary>The visible panels with their texts, then the units on the field.</summary>
         public string Show()
@@ -293,7 +293,7 @@ namespace Douququ.Host
                 if (!panel.gameObject.activeSelf) continue;
                 sb.AppendLine("[" + panel.name + "]");
                 foreach (var text in panel.GetComponentsInChildren<TextMeshProUGUI>())
-                    if (!string.IsNullOrEmpty(text.text)) sb.AppendLine($"  {Path(panel, text.transform)}: {text.text}");
+                    if (!string.IsNullOrEmpty(text.text)) sb.AppendLine($"  {PathUnder(panel, text.transform)}: {text.text}");
             }
             foreach (var (side, list) in new[] { ("RED", EnemyManager.Instance.RedEnemies), ("BLUE", EnemyManager.Instance.BlueEnemies) })
                 foreach (var unit in list.Where(u => u != null))
