@@ -82,7 +82,7 @@ public class Element : MonoBehaviour
             // bar. Any value at or above the starting 2000 is never picked.
             active = 0;
 
-            if (enemy.currentFireHP < temmr)
+            if (enemy.currentWaterHP < temmr)
             {
                 temmr =  enemy.currentWaterHP;
                 active = 1;

@@ -9,8 +9,8 @@ public class Juneijiesuan : MonoBehaviour
     
 
     /// <summary>
-    /// Per-panel streak counter. It is reset to 0 on a loss and folded into the manager's best
-    /// streak.
+    /// The run's current streak, taken from the manager's winningstreak on a win and reset to 0
+    /// on a loss, then folded into the manager's best streak.
     /// </summary>
     [SerializeField] public int maxwinstr = 0;
     
@@ -43,7 +43,7 @@ public class Juneijiesuan : MonoBehaviour
             // The streak is raised here, before the next bet reads losspct through it.
             DouququManager.Instance.winningstreak++;
             DouququManager.Instance.wintimes++;
-            maxwinstr++;
+            maxwinstr = DouququManager.Instance.winningstreak;
             DouququManager.Instance.maxwinstreak =
                 Mathf.Max(maxwinstr, DouququManager.Instance.maxwinstreak);
             ying.SetActive(true);
