@@ -27,6 +27,7 @@ namespace Douququ.Host
         public static Game Start(int? seed = null, string dataFile = null)
         {
             EngineLoop.Reset();
+            ResetStatics();
             UnityEngine.Random.InitState(seed ?? Environment.TickCount);
             var game = new Game();
             game.Prefabs = Prefabs.Load(dataFile ?? DataFile);
@@ -35,6 +36,17 @@ namespace Douququ.Host
             EngineLoop.EndLoading();
             EngineLoop.Step(Frame);
             return game;
+        }
+
+        // A fresh start leaves the game's static fields as a new process has them, as entering play mode does.
+        static void ResetStatics()
+        {
+            foreach (var type in typeof(Enemy).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+            {
+                foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+                type.TypeInitializer?.Invoke(null, null);
+            }
         }
 
         GameObject Obj(string name, params Type[] components) => new GameObject(name, components);

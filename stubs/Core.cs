@@ -371,9 +371,10 @@ namespace UnityEngine
 
         public static IReadOnlyList<GameObject> SceneObjects => objects;
 
-        /// <summary>Empties the scene and resets the clock, for a fresh host or test.</summary>
+        /// <summary>Empties the scene (its objects count as destroyed) and resets the clock, for a fresh host or test.</summary>
         public static void Reset()
         {
+            foreach (var go in objects) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
             objects.Clear(); coroutines.Clear(); pendingDestroy.Clear();
             Time.timeScale = 1f; Time.time = 0; Time.unscaledTime = 0; Time.frameCount = 0; Time.frameDelta = 0;
             fixedAccumulator = 0; QuitRequested = false; MakingPrefabs = false; Loading = false;
