@@ -234,7 +234,7 @@ public class Zizai : MonoBehaviour
         {
             if (enemies.Count > 0)
             {
-                StartCoroutine(WaitInstantiate(inspoint.transform.position, attackdamagetime, enemies[0]));
+                attackcoroutines[0] = StartCoroutine(WaitInstantiate(inspoint.transform.position, attackdamagetime, enemies[0]));
             }
         }
     }
