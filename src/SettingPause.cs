@@ -152,6 +152,7 @@ public class SettingPause : MonoBehaviour
         settingUI.SetActive(true);
         x1.SetActive(false);
         x2.SetActive(false);
+        x3.SetActive(false);
         pausing.SetActive(false);
         pause.SetActive(false);
 
@@ -163,6 +164,24 @@ public class SettingPause : MonoBehaviour
         settingUI.SetActive(false);
         set.SetActive(true);
         pause.SetActive(true);
+        // Closing the settings goes back to where Setting left: the pause overlay, or the stored speed.
+        if (isPausing == true)
+        {
+            pauseUI.SetActive(true);
+            pausing.SetActive(true);
+        }
+        else if (currentspeed == 1)
+        {
+            X1Speed();
+        }
+        else if (currentspeed == 3)
+        {
+            X3Speed();
+        }
+        else
+        {
+            X2Speed();
+        }
     }
 
     public void UnableButton()
