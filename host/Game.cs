@@ -106,6 +106,9 @@ namespace Douququ.Host
             BuildPanels(ui);
             Prefabs.FillRoster(enemies);
             Prefabs.AssignScene();
+            // Model 3 (test) puts these into slot 1 of each side: the first lineups of the test keys, four units each.
+            enemies.redtestenemynumbers.Add(new EnemyNumber { enemy = enemies.testenemy1[0], minnum = 4, maxnum = 4, quanzhong = 10 });
+            enemies.bluetestenemynumbers.Add(new EnemyNumber { enemy = enemies.testenemy2[0], minnum = 4, maxnum = 4, quanzhong = 10 });
         }
 
         AudioManager BuildAudio()
