@@ -266,7 +266,7 @@ namespace Douququ.Tests
             s.Do("key S", "wait 0.1");
             Assert.Empty(em.RedEnemies);
             Assert.Empty(em.BlueEnemies);
-            Assert.Empty(EngineLoop.SceneObjects.Where(g => g.GetComponent<Enemy>() != null));
+            Assert.DoesNotContain(EngineLoop.SceneObjects, g => g.GetComponent<Enemy>() != null);
             s.Do("key Space");
             Assert.Equal(0.2f, Time.timeScale);
             s.Do("key 7");
