@@ -95,8 +95,10 @@ namespace Douququ.Host
             altar.SPBar = Obj("SPBar", typeof(SPBar));
             altar.SPBar.transform.SetParent(altar.transform, false);
             var spbar = altar.SPBar.GetComponent<SPBar>();
-            spbar.SP = altar.SPBar.AddComponent<Image>();
-            spbar.Duration = Obj("Duration", typeof(Image)).GetComponent<Image>();
+            // The bar switches its two images on and off, so each is a child of its own.
+            foreach (var n in new[] { "SP", "Duration" }) Obj(n, typeof(Image)).transform.SetParent(altar.SPBar.transform, false);
+            spbar.SP = altar.SPBar.transform.Find("SP").GetComponent<Image>();
+            spbar.Duration = altar.SPBar.transform.Find("Duration").GetComponent<Image>();
             map.yuanshijitans.Add(altar);
 
             canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas));

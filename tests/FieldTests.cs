@@ -56,5 +56,84 @@ namespace Douququ.Tests
             Assert.NotNull(centre.GetComponent<Yuanshixingfen>());
             Assert.Empty(s.Errors);
         }
+
+        // No point of the path's segments inside the obstacle's box (1 x 1 around its centre).
+        static void GoesRound(System.Collections.Generic.List<Vector3> path, GameObject o)
+        {
+            for (int k = 1; k < path.Count; k++)
+                for (float t = 0; t <= 1; t += 0.02f)
+                {
+                    var p = Vector3.Lerp(path[k - 1], path[k], t);
+                    Assert.False(Mathf.Abs(p.x - o.transform.position.x) < 0.5f && Mathf.Abs(p.z - o.transform.position.z) < 0.5f, $"the path crosses {o.name} at {p.x},{p.z}");
+                }
+        }
+
+        [Fact]
+        public void ObstaclesChangeThePathGridAndPathsGoRoundThem()
+        {
+            using var s = new TestScene();
+            var map = MapManager.Instance;
+            var finder = PathFinder.Instance;
+            var seen = new System.Collections.Generic.HashSet<GameObject>();
+            bool open = false;
+            for (int i = 0; i < 100 && (seen.Count < map.Obstacles.Count || !open); i++)
+            {
+                s.Do("MapManager.UpdateNewObstacles");
+                var laid = map.Obstacles.Where(o => o.activeSelf).ToList();
+                Assert.True(laid.Count <= 1);
+                foreach (var o in map.Obstacles)
+                {
+                    // A path straight across the obstacle's row: a detour while it is laid, a straight line otherwise.
+                    float z = Mathf.FloorToInt(o.transform.position.z) + 0.5f;
+                    var path = finder.FindPath(new Vector3(2.5f, 0.1f, z), new Vector3(11.5f, 0.1f, z));
+                    Assert.Equal(new Vector3(11.5f, 0, z), path.Last());
+                    if (o.activeSelf) { Assert.True(path.Count > 2); GoesRound(path, o); seen.Add(o); }
+                    else if (laid.Count == 0 || Mathf.Abs(laid[0].transform.position.z - z) > 2) Assert.Equal(2, path.Count);
+                }
+                open |= laid.Count == 0;
+            }
+            Assert.Equal(map.Obstacles.Count, seen.Count);
+            Assert.True(open);
+            Assert.Empty(s.Errors);
+        }
+
+        [Fact]
+        public void YuanshijitanChargesBlastsItsCrossAndShowsItsBar()
+        {
+            using var s = new TestScene();
+            var map = MapManager.Instance;
+            var altar = map.yuanshijitans[0];
+            for (int i = 0; i < 100 && !altar.gameObject.activeSelf; i++) s.Do("MapManager.UpdateNewObstacles");
+            Assert.True(altar.gameObject.activeSelf);
+            var bar = altar.SPBar.GetComponent<SPBar>();
+            s.Wait(3.5f);
+            Assert.InRange(altar.SP, 3.3f, 3.7f);
+            Assert.True(bar.SP.gameObject.activeInHierarchy && !bar.Duration.gameObject.activeInHierarchy);
+            Assert.InRange(bar.SP.fillAmount, 0.45f, 0.55f);
+
+            // The round's reset empties the charge and the bar.
+            s.Do("MapManager.ResetObstacleSP");
+            Assert.InRange(altar.SP, 0f, 0.1f);
+            Assert.InRange(bar.SP.fillAmount, 0f, 0.02f);
+
+            s.Wait(6.8f);
+            var x = altar.transform.position.x; var z = altar.transform.position.z;
+            var inCentre = s.Spawn("Dadun", FACTION.RED, new Vector3(x - 1.2f, 0.1f, z - 0.4f));
+            var inArm = s.Spawn("Dadun", FACTION.BLUE, new Vector3(x, 0.1f, z - 2f));
+            var outside = s.Spawn("Dadun", FACTION.RED, new Vector3(0.5f, 0.1f, 0.5f));
+            s.Wait(0.8f);
+            Assert.Contains("Explode", s.Log);
+            Assert.True(altar.effect.activeSelf);
+            Assert.Equal(inCentre.BASEHP - 500, inCentre.currentHP);
+            Assert.Equal(inArm.BASEHP - 500, inArm.currentHP);
+            Assert.Equal(outside.BASEHP, outside.currentHP);
+            // After the blast the bar shows the hold time, then the new charge.
+            Assert.True(bar.Duration.gameObject.activeInHierarchy && !bar.SP.gameObject.activeInHierarchy);
+            s.Wait(1.5f);
+            Assert.False(altar.effect.activeSelf);
+            Assert.True(bar.SP.gameObject.activeInHierarchy && !bar.Duration.gameObject.activeInHierarchy);
+            Assert.InRange(bar.SP.fillAmount, 0.01f, 0.2f);
+            Assert.Empty(s.Errors);
+        }
     }
 }
