@@ -95,7 +95,7 @@ namespace Douququ.Host
             altar.SPBar = Obj("SPBar", typeof(SPBar));
             altar.SPBar.transform.SetParent(altar.transform, false);
             var spbar = altar.SPBar.GetComponent<SPBar>();
-            // The bar switches its two images on and off, so each is a child of its own.
+            // The bar switches its two images on and off, so each sits on its own child, not on the bar itself.
             foreach (var n in new[] { "SP", "Duration" }) Obj(n, typeof(Image)).transform.SetParent(altar.SPBar.transform, false);
             spbar.SP = altar.SPBar.transform.Find("SP").GetComponent<Image>();
             spbar.Duration = altar.SPBar.transform.Find("Duration").GetComponent<Image>();
