@@ -334,7 +334,7 @@ namespace Douququ.Tests
 
             // Staggered while blocked, the shot under way is called off.
             var attack = x.GetComponent<EnemyAttack>();
-            while (attack.attackTimer <= 0 && Time.time < 1) s.Wait(0.01f);
+            while (attack.attackTimer <= 0 && Time.time < 1) s.Wait(1f / 30);
             x.GetControlled(CONTROLTYPE.ZHANLI, 1);
             s.Wait(1);
             Assert.Empty(From(x));
