@@ -160,16 +160,28 @@ namespace Douququ.Tests
         [Fact]
         public void NextRoundsGrowTheBudgetAndRoundSevenMayBringTheBoss()
         {
-            using var s = new TestScene(seed: 2);
-            StartRun(s);
-            for (int round = 1; round < 7; round++) { PlayRound(s); NextRound(s); }
-            Assert.Equal(7, Money.round);
-            Assert.Equal("Shitouren_Boss(Clone)", EnemyManager.Instance.BlueEnemies[0].name);
-            Assert.Single(EnemyManager.Instance.battleenemy_blue);
-            var budgets = s.Log.Where(l => l.StartsWith("本局费用: ")).Select(l => int.Parse(l.Substring(6, l.IndexOf(',') - 6))).ToList();
-            Assert.Equal(7, budgets.Count);
-            Assert.True(budgets[6] > budgets[0]);
-            Assert.Empty(s.Errors);
+            // Round 7 flips a coin for the boss: play runs until one brings it.
+            bool boss = false;
+            for (int seed = 1; seed <= 8 && !boss; seed++)
+            {
+                using var s = new TestScene(seed);
+                StartRun(s);
+                for (int round = 1; round < 7; round++) { PlayRound(s); NextRound(s); }
+                Assert.Equal(7, Money.round);
+                var budgets = s.Log.Where(l => l.StartsWith("本局费用: ")).Select(l => int.Parse(l.Substring(6, l.IndexOf(',') - 6))).ToList();
+                Assert.Equal(7, budgets.Count);
+                Assert.True(budgets[6] > budgets[0]);
+                Assert.Empty(s.Errors);
+                var em = EnemyManager.Instance;
+                boss = em.BOSSenemynumbers.Any(b => b.enemy == em.battleenemy_blue[0]);
+                if (boss)
+                {
+                    Assert.Single(em.battleenemy_blue);
+                    Assert.Equal(em.BOSSenemynumbers.First(b => b.enemy == em.battleenemy_blue[0]).minnum, em.Bluenum[0]);
+                    Assert.Equal(em.battleenemy_blue[0].name + "(Clone)", em.BlueEnemies[0].name);
+                }
+            }
+            Assert.True(boss);
         }
 
         [Fact]
