@@ -158,8 +158,7 @@ public class Sakazinu : MonoBehaviour
         animator.SetBool("IsMoving", false);//播放动画
         animator.SetTrigger("Attack");//播放动画
         audioSource.Play();
-        // Keeps only units whose BlockUnit is this boss; if none remain, the list is empty when
-        // enemies[0] is read.
+        // Keeps only units whose BlockUnit is this boss; if none remain, no shot is fired.
         enemies = enemies.Select(enemyGameObject => new
         {
             GameObject = enemyGameObject,
@@ -174,7 +173,10 @@ public class Sakazinu : MonoBehaviour
             .Select(x => x.GameObject) // 最后提取GameObject
             .ToList(); // 转换回列表
 
-        attackcoroutine = StartCoroutine(WaitInstantiate(attackdamagetime, enemies[0]));//攻击到动作一半给目标扣血
+        if (enemies.Count > 0)
+        {
+            attackcoroutine = StartCoroutine(WaitInstantiate(attackdamagetime, enemies[0]));//攻击到动作一半给目标扣血
+        }
     }
     /// <summary>
     /// The bullet is given the target's position at firing time plus the hit offset, along with the
