@@ -87,8 +87,8 @@ public class Reid : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // skilltimer is never decremented in this class, so after the first cast (which sets it to
-        // 5 or 100) Skill only fires again if something else lowers it.
+        // skilltimer counts down once the charge is over, so the charge comes back 5 s after it
+        // ends.
         if(skilltimer <= 0)
         {
             Skill();
@@ -104,6 +104,10 @@ public class Reid : MonoBehaviour
                 animator.SetBool("Skill", false);
                 chongci.SetActive(false);
             }
+        }
+        else if (skilltimer > 0)
+        {
+            skilltimer -= Time.deltaTime;
         }
 
         // Stun or freeze cancels the pending hit coroutine and resets both timers, so the boss
