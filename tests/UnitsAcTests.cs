@@ -7,7 +7,10 @@ using Xunit;
 
 namespace Douququ.Tests
 {
-    /// <summary>Unit types Jiutong to Sakesi, each against Mulie foes (170 ATK, 80 DEF, 0 MR) through the host's scene.</summary>
+    /// <summary>
+    /// Unit types Jiutong to Sakesi through the host's scene, against Mulie foes (170 ATK, 80 DEF, 0 MR), or
+    /// ac_Jiangshi (120 ATK, 40 DEF, takes a tenth) where the foe must last.
+    /// </summary>
     public class UnitsAcTests
     {
         record Hit(Enemy Target, Enemy Source, DAMAGETYPE Type, float Damage);
