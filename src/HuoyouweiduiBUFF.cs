@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Cuts this unit's attack speed by 30 while the nearest active Huoyouweidui of the other faction
-/// is within 1.4.
+/// Cuts this unit's attack speed by 30 while the nearest active Huoyouweidui or Huoyouheti of the
+/// other faction is within 1.4.
 /// </summary>
 public class HuoyouweiduiBUFF : MonoBehaviour
 {
@@ -29,7 +29,7 @@ public class HuoyouweiduiBUFF : MonoBehaviour
             // Only units of the opposite faction are searched for the aura source.
             foreach (GameObject weidui in EnemyManager.Instance.BlueEnemies)
             {
-                if (weidui.GetComponent<Huoyouweidui>() != null && weidui.GetComponent<Huoyouweidui>().iseffect && distance > Vector3.Distance(gameObject.transform.position, weidui.transform.position))
+                if ((weidui.GetComponent<Huoyouweidui>() != null && weidui.GetComponent<Huoyouweidui>().iseffect || weidui.GetComponent<Huoyouheti>() != null && weidui.GetComponent<Huoyouheti>().iseffect) && distance > Vector3.Distance(gameObject.transform.position, weidui.transform.position))
                 {
                     distance = Vector3.Distance(gameObject.transform.position, weidui.transform.position);
                     closetweidui = weidui;
@@ -42,7 +42,7 @@ public class HuoyouweiduiBUFF : MonoBehaviour
         {
             foreach (GameObject weidui in EnemyManager.Instance.RedEnemies)
             {
-                if (weidui.GetComponent<Huoyouweidui>() != null && weidui.GetComponent<Huoyouweidui>().iseffect && distance > Vector3.Distance(gameObject.transform.position, weidui.transform.position))
+                if ((weidui.GetComponent<Huoyouweidui>() != null && weidui.GetComponent<Huoyouweidui>().iseffect || weidui.GetComponent<Huoyouheti>() != null && weidui.GetComponent<Huoyouheti>().iseffect) && distance > Vector3.Distance(gameObject.transform.position, weidui.transform.position))
                 {
                     distance = Vector3.Distance(gameObject.transform.position, weidui.transform.position);
                     closetweidui = weidui;
