@@ -81,9 +81,9 @@ public class Jingzi : MonoBehaviour
             atkmotivationtimer = 0;
         }
         // The skill fires only when SP has run down to zero, a live targetable enemy is within
-        // range plus 0.4, and no skill is already active; isEffect stays true until the speed buff
-        // expires.
-        if (enemy.alive && enemyMove.closestTarget != null && enemyMove.closestTarget.GetComponent<Enemy>().alive&&!enemyMove.closestTarget.GetComponent<Enemy>().isUntargetable &&!PathFinder.Instance.IsObstacle(PathFinder.Instance.WorldToGrid(gameObject.transform.position)) && enemysp.SP <= 0 && Vector3.Distance(enemyMove.closestTarget.transform.position, gameObject.transform.position) < enemy.currentATDS + 0.4f && !isEffect)
+        // range plus 0.4, the unit is not stunned or frozen, and no skill is already active;
+        // isEffect stays true until the speed buff expires.
+        if (enemy.alive && enemyMove.closestTarget != null && enemyMove.closestTarget.GetComponent<Enemy>().alive&&!enemyMove.closestTarget.GetComponent<Enemy>().isUntargetable &&!PathFinder.Instance.IsObstacle(PathFinder.Instance.WorldToGrid(gameObject.transform.position)) && enemysp.SP <= 0 && Vector3.Distance(enemyMove.closestTarget.transform.position, gameObject.transform.position) < enemy.currentATDS + 0.4f && !isEffect && !enemy.isxuanyun && !enemy.isdongjie)
         {
             Skill();
             isEffect = true;
