@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Douququ.Host;
@@ -55,7 +56,14 @@ namespace Douququ.Tests
         public void StartingARunLaysTheFieldAndTheLineups()
         {
             using var s = new TestScene(seed: 4);
-            StartRun(s);
+            s.Do("UIManager.ZhujiemianToBattle");
+            var entered = new Dictionary<GameObject, Vector3>();
+            for (int i = 0; i < 80; i++)
+            {
+                s.Wait(0.1f);
+                foreach (var u in EnemyManager.Instance.RedEnemies.Concat(EnemyManager.Instance.BlueEnemies))
+                    if (!entered.ContainsKey(u)) entered[u] = u.transform.position;
+            }
             Assert.Equal(8888, Money.currentMoney);
             Assert.Equal(1, Money.round);
             Assert.False(UI.Zhujiemian.activeSelf);
@@ -79,8 +87,8 @@ namespace Douququ.Tests
             Assert.Equal(em.Bluenum[0].ToString(), UI.BlueText1.text);
             Assert.Equal(em.Rednum.Sum(), em.RedEnemies.Count);
             Assert.Equal(em.Bluenum.Sum(), em.BlueEnemies.Count);
-            Assert.All(em.RedEnemies, u => Assert.True(u.transform.position.x < 6.5f));
-            Assert.All(em.BlueEnemies, u => Assert.True(u.transform.position.x > 6.5f));
+            Assert.All(em.RedEnemies, u => Assert.InRange(entered[u].x, 0f, 1.5f));
+            Assert.All(em.BlueEnemies, u => Assert.InRange(entered[u].x, 11.5f, 13f));
             Assert.Empty(s.Errors);
         }
 
