@@ -9,7 +9,7 @@ namespace Douququ.Tests
 {
     /// <summary>
     /// Unit types Jiutong to Sakesi through the host's scene, against Mulie foes (170 ATK, 80 DEF, 0 MR), or
-    /// ac_Jiangshi (120 ATK, 40 DEF, takes a tenth) where the foe must last.
+    /// Jiangshi (150 ATK, 20 DEF, takes a tenth) where the foe must last.
     /// </summary>
     public class UnitsAcTests
     {
@@ -217,7 +217,7 @@ namespace Douququ.Tests
             using var s = new TestScene();
             var hits = Hits();
             var shroom = s.Spawn("Mogutou", FACTION.RED, At(5));
-            var foe = s.Spawn("ac_Jiangshi", FACTION.BLUE, At(6.5f));
+            var foe = s.Spawn("Jiangshi", FACTION.BLUE, At(6.5f));
             var buff = shroom.GetComponent<EnemyBUFF>();
             var animator = shroom.spine.GetComponent<Animator>();
             WaitFor(s, () => hits.Any(h => h.Target == shroom), 3);
@@ -232,7 +232,7 @@ namespace Douququ.Tests
             Assert.False(animator.GetBool("Skill"));
             Assert.InRange(sp.SP, 7, 8);
             Assert.True(hits.Count(h => h.Target == shroom) >= 2);
-            Assert.Contains(hits, h => Is(h, foe, shroom, DAMAGETYPE.PHYSICAL, 150 - 40));
+            Assert.Contains(hits, h => Is(h, foe, shroom, DAMAGETYPE.PHYSICAL, 150 - 20));
 
             // The next hit casts it again only once the AUTO SP has drained.
             float ended = Time.time;
@@ -349,7 +349,7 @@ namespace Douququ.Tests
             using var s = new TestScene();
             var hits = Hits();
             var reid = s.Spawn("Reid", FACTION.RED, At(4));
-            var foe = s.Spawn("ac_Jiangshi", FACTION.BLUE, At(9));
+            var foe = s.Spawn("Jiangshi", FACTION.BLUE, At(9));
             var boss = reid.GetComponent<Reid>();
             var buff = reid.GetComponent<EnemyBUFF>();
             s.Wait(0.1f);
@@ -361,7 +361,7 @@ namespace Douququ.Tests
             s.Wait(4.6f);
             Assert.False(boss.chongci.activeSelf);
             Assert.Equal(0, buff.MOVESPEEDAD);
-            Assert.Contains(hits, h => Is(h, foe, reid, DAMAGETYPE.PHYSICAL, 400 - 40));
+            Assert.Contains(hits, h => Is(h, foe, reid, DAMAGETYPE.PHYSICAL, 400 - 20));
             s.Wait(5);
             Assert.True(boss.chongci.activeSelf);
 
@@ -410,19 +410,19 @@ namespace Douququ.Tests
             using var s = new TestScene();
             var hits = Hits();
             var boss = s.Spawn("Sakesi", FACTION.RED, At(5));
-            var foe = s.Spawn("ac_Jiangshi", FACTION.BLUE, At(6.5f));
+            var foe = s.Spawn("Jiangshi", FACTION.BLUE, At(6.5f));
             var sakesi = boss.GetComponent<Sakesi>();
             s.Wait(0.1f);
             Assert.Equal(SPtype.AUTO, boss.GetComponent<EnemySP>().sptype);
             WaitFor(s, () => sakesi.skilleffect.activeSelf, 10.5f);
-            Assert.Contains(hits, h => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 380 - 40));
+            Assert.Contains(hits, h => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 380 - 20));
             Assert.InRange(sakesi.attackTimer, 7, 7.2f);
 
             s.Wait(1.1f);
             Assert.Equal(4, EngineLoop.SceneObjects.Count(g => g.GetComponent<SakesiBullet>() != null));
             Assert.InRange(sakesi.attackTimer, 1.9f, 2.2f);
             Assert.InRange(boss.GetComponent<EnemySP>().SP, 21.8f, 22.2f);
-            Assert.Contains(hits, h => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 1.5f * 380 - 40));
+            Assert.Contains(hits, h => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 1.5f * 380 - 20));
             Assert.Empty(s.Errors);
         }
     }
