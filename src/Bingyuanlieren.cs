@@ -56,9 +56,9 @@ public class Bingyuanlieren : MonoBehaviour
 			target = EnemyManager.Instance.BlueEnemies;
 		}
 		// The real base range is handed to the coroutine before BASEATDS is set to zero, so the
-		// unit holds fire until WaitRecoverRange puts it back. The coroutine runs on this
-		// component, so a stun or freeze within that time leaves the range at zero.
-		StartCoroutine(WaitRecoverRange(enemy.BASEATDS));
+		// unit holds fire until WaitRecoverRange puts it back. The coroutine runs on the Enemy
+		// component, so the StopAllCoroutines of a stun or freeze here does not cancel it.
+		enemy.StartCoroutine(WaitRecoverRange(enemy.BASEATDS));
 		enemy.BASEATDS = 0;
 	}
 
