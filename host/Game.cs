@@ -95,8 +95,10 @@ namespace Douququ.Host
             altar.SPBar = Obj("SPBar", typeof(SPBar));
             altar.SPBar.transform.SetParent(altar.transform, false);
             var spbar = altar.SPBar.GetComponent<SPBar>();
-            spbar.SP = altar.SPBar.AddComponent<Image>();
-            spbar.Duration = Obj("Duration", typeof(Image)).GetComponent<Image>();
+            // The bar switches its two images on and off, so each sits on its own child, not on the bar itself.
+            foreach (var n in new[] { "SP", "Duration" }) Obj(n, typeof(Image)).transform.SetParent(altar.SPBar.transform, false);
+            spbar.SP = altar.SPBar.transform.Find("SP").GetComponent<Image>();
+            spbar.Duration = altar.SPBar.transform.Find("Duration").GetComponent<Image>();
             map.yuanshijitans.Add(altar);
 
             canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas));
@@ -106,6 +108,9 @@ namespace Douququ.Host
             BuildPanels(ui);
             Prefabs.FillRoster(enemies);
             Prefabs.AssignScene();
+            // Model 3 (test) puts these into slot 1 of each side: the first lineups of the test keys, four units each.
+            enemies.redtestenemynumbers.Add(new EnemyNumber { enemy = enemies.testenemy1[0], minnum = 4, maxnum = 4, quanzhong = 10 });
+            enemies.bluetestenemynumbers.Add(new EnemyNumber { enemy = enemies.testenemy2[0], minnum = 4, maxnum = 4, quanzhong = 10 });
         }
 
         AudioManager BuildAudio()
