@@ -325,8 +325,13 @@ namespace Douququ.Tests
             s.Wait(1.5f);
             foreach (var foe in new[] { a, b })
                 Assert.Contains(hits, h => h.Source == unit && h.Target == foe && h.Type == DAMAGETYPE.MAGIC && Math.Abs(h.Damage - Magic(140, foe)) < 0.01f);
-            // SP drains from 10, the skill waits for the attack cooldown, and the stuck shots blast 2.5 s later.
-            s.Wait(14);
+            // SP drains from 10 and the skill waits for the attack cooldown; then it refills past 12.
+            var sp = unit.GetComponent<Diaoling>().enemysp;
+            WaitUntil(s, () => sp.SP > 12, 12);
+            // The shots stick, their shooter dies, and 2.5 s after landing they still blast.
+            s.Wait(0.6f);
+            unit.currentHP = 0;
+            s.Wait(2.6f);
             Assert.True(hits.Count(h => h.Source == unit && h.Type == DAMAGETYPE.MAGIC && Math.Abs(h.Damage - Magic(1.6f * 140, a)) < 0.01f) >= 2);
             Assert.Empty(s.Errors);
         }
