@@ -77,8 +77,8 @@ public class Shuidunrenzhe : MonoBehaviour
             Skill();
         }
 
-        // The timer is only set after the half-second delay in WaitSkill, so isinskill is already
-        // true before this branch first runs.
+        // Skill sets the timer to the duration plus the half-second lead-in of WaitSkill, so the
+        // end branch below does not run in the frame the skill starts.
         if(skilldurationtimer>0)
         {
             skilleffect.SetActive(true);
@@ -211,6 +211,7 @@ public class Shuidunrenzhe : MonoBehaviour
         animator.SetTrigger("Skill");
         audioSource3.Play();
         damagetimer=0.5f;
+        skilldurationtimer=skilldurationtime+0.5f;
         isinskill=true;
         StartCoroutine(WaitSkill());
     }
