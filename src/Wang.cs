@@ -272,8 +272,7 @@ public class Wang : MonoBehaviour
                 }
             }
         }
-        // On the blue side this filter checks only alive and distance. It does not check
-        // isUntargetable or isYinni, unlike the red side.
+        // The blue side skips untargetable and isYinni units too, as the red side does.
         if (enemy.faction == FACTION.BLUE)
         {
             foreach (GameObject enemyGameObject in EnemyManager.Instance.RedEnemies)
@@ -282,7 +281,7 @@ public class Wang : MonoBehaviour
                 {
                     continue;
                 }
-                if (enemyGameObject.GetComponent<Enemy>().alive && Vector3.Distance( xulitarget.transform.position, enemyGameObject.transform.position) < 1.3f)
+                if (enemyGameObject.GetComponent<Enemy>().alive && Vector3.Distance( xulitarget.transform.position, enemyGameObject.transform.position) < 1.3f && enemyGameObject.GetComponent<Enemy>().isUntargetable == false && enemyGameObject.GetComponent<Enemy>().isYinni == false)
                 {
                     enemyGameObject.GetComponent<Enemy>().ElementDamage(enemy.currentATK*2.2f, ELEMENTTYPE.DARK);
                 }
