@@ -13,7 +13,7 @@ namespace Douququ.Tests
 
         void Record(Enemy target, Enemy source, DAMAGETYPE type, float damage) => hits.Add((target, source, type, damage));
 
-        /// <summary>Damage events the unit dealt (or, with a null source, its bullets' and bursts' sourceless ones to target).</summary>
+        /// <summary>Damage the source dealt to the target; a null source gives the sourceless damage (blasts, damage over time).</summary>
         List<float> Dealt(Enemy source, Enemy target, DAMAGETYPE type) =>
             hits.Where(h => h.source == source && h.target == target && h.type == type).Select(h => h.damage).ToList();
 
@@ -195,6 +195,9 @@ namespace Douququ.Tests
             s.Wait(0.1f);
             Assert.Equal(1f, u.GetComponent<EnemyBUFF>().DEFAD);
             Assert.Equal(7f, u.GetComponent<Talula>().firesp.MaxSP);
+            var close = Foe(s, FACTION.BLUE, 4.6f);
+            s.Wait(3.5f);
+            Assert.Contains(Dealt(u, close, DAMAGETYPE.REAL), x => Math.Abs(x - u.BASEATK) < 0.1f);
         });
 
         [Fact]
