@@ -137,6 +137,7 @@ namespace Douququ.Host
             }
             if (type == typeof(AudioClip)) return new AudioClip(v);
             if (type == typeof(Sprite)) return new Sprite(v);
+            if (type == typeof(Material)) return new Material { name = v };
             if (type == typeof(LayerMask)) return (LayerMask)int.Parse(v);
             if (type == typeof(Vector3)) { var n = v.Split(' ').Select(x => float.Parse(x, CultureInfo.InvariantCulture)).ToArray(); return new Vector3(n[0], n[1], n[2]); }
             if (type.IsEnum) return Enum.Parse(type, v);
