@@ -1317,13 +1317,13 @@ public class Enemy : MonoBehaviour
             switch (type)
             {
                 case CONTROLTYPE.HANLENG:
-                    if (currentHanlengTime <= time) StopCoroutine(currentCoroutine);
+                    if (currentHanlengTime <= time) StopCoroutine(currentCoroutine); else return;
                     break;
                 case CONTROLTYPE.XUANYUN:
-                    if (currentXuanyunTime <= time) StopCoroutine(currentCoroutine);
+                    if (currentXuanyunTime <= time) StopCoroutine(currentCoroutine); else return;
                     break;
                 case CONTROLTYPE.ZHANLI:
-                    if (currentZhanliTime <= time) StopCoroutine(currentCoroutine);
+                    if (currentZhanliTime <= time) StopCoroutine(currentCoroutine); else return;
                     break;
             }
         }
@@ -1358,6 +1358,7 @@ public class Enemy : MonoBehaviour
                 break;
             case CONTROLTYPE.ZHANLI:
                 iszhanli = true;
+                currentZhanliTime = time;
                 break;
             case CONTROLTYPE.ZIFU:
                 iszifu = true;
