@@ -12,8 +12,8 @@ public class EffectDirection : MonoBehaviour
     private void Awake()
     {
         // Captured once, so later flips always derive from the unflipped tiling rather than
-        // compounding.
-        originalTiling = targetMaterial.mainTextureScale;
+        // compounding. x is taken unflipped, since another object may have flipped the shared material.
+        originalTiling = new Vector2(Mathf.Abs(targetMaterial.mainTextureScale.x), targetMaterial.mainTextureScale.y);
     }
 
     private void OnEnable()
