@@ -297,6 +297,8 @@ namespace Douququ.Host
 
         static KeyCode Key(string name) => (KeyCode)Enum.Parse(typeof(KeyCode), name.Length == 1 && char.IsDigit(name[0]) ? "Alpha" + name : name, true);
 
+        static bool Left(Transform t) => t.GetComponent<Animator>()?.triggers.LastOrDefault() == "退出";
+
         static string PathUnder(Transform top, Transform t) => t == top ? t.name : t.parent == top ? t.name : PathUnder(top, t.parent) + "/" + t.name;
 
         /// <summary>The visible panels with their texts, then the units on the field.</summary>
@@ -307,10 +309,13 @@ namespace Douququ.Host
             sb.AppendLine($"round {d.round}  money {d.currentMoney:F0}  timescale {Time.timeScale}");
             foreach (Transform panel in canvas.transform)
             {
-                if (!panel.gameObject.activeSelf) continue;
-                sb.AppendLine("[" + panel.name + "]");
-                foreach (var text in panel.GetComponentsInChildren<TextMeshProUGUI>())
-                    if (!string.IsNullOrEmpty(text.text)) sb.AppendLine($"  {PathUnder(panel, text.transform)}: {text.text}");
+                // A panel whose animator last played "退出" has left the screen; an empty one shows nothing.
+                if (!panel.gameObject.activeSelf || Left(panel)) continue;
+                var texts = panel.GetComponentsInChildren<TextMeshProUGUI>().Where(t => !string.IsNullOrEmpty(t.text)).ToList();
+                var shown = panel.Cast<Transform>().Where(c => c.gameObject.activeSelf && !Left(c)).Select(c => c.name).ToList();
+                if (texts.Count == 0 && shown.Count == 0) continue;
+                sb.AppendLine("[" + panel.name + "]" + (texts.Count == 0 ? " " + string.Join(", ", shown) : ""));
+                foreach (var text in texts) sb.AppendLine($"  {PathUnder(panel, text.transform)}: {text.text}");
             }
             foreach (var (side, list) in new[] { ("RED", EnemyManager.Instance.RedEnemies), ("BLUE", EnemyManager.Instance.BlueEnemies) })
                 foreach (var unit in list.Where(u => u != null))
