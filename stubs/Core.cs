@@ -26,7 +26,6 @@ namespace UnityEngine
         public override string ToString() => $"{name} ({GetType().Name})";
 
         public static void Destroy(Object obj, float t = 0f) { if (!IsNull(obj)) EngineLoop.ScheduleDestroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) EngineLoop.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object target) { }
 
         public static T Instantiate<T>(T original) where T : Object => Copy(original, null, false, null);
@@ -225,12 +224,6 @@ namespace UnityEngine
         public T GetComponent<T>() { foreach (var c in components) if (c is T t && !c.destroyed) return t; return default; }
         public Component GetComponent(Type type) { foreach (var c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c; return null; }
         public T[] GetComponents<T>() => components.Where(c => !c.destroyed).OfType<T>().ToArray();
-        public T GetComponentInChildren<T>(bool includeInactive = false)
-        {
-            if (includeInactive || activeInHierarchy) { var own = GetComponent<T>(); if (own != null) return own; }
-            foreach (Transform child in transform) { var r = child.gameObject.GetComponentInChildren<T>(includeInactive); if (r != null) return r; }
-            return default;
-        }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false)
         {
             var all = new List<T>();
@@ -243,7 +236,6 @@ namespace UnityEngine
             for (var t = transform; t != null; t = t.parent) { var r = t.gameObject.GetComponent<T>(); if (r != null) return r; }
             return default;
         }
-        public bool CompareTag(string t) => tag == t;
     }
 
     public class Component : Object
@@ -255,10 +247,8 @@ namespace UnityEngine
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
-        public T GetComponentInChildren<T>(bool includeInactive = false) => gameObject.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
-        public bool CompareTag(string t) => gameObject.CompareTag(t);
     }
 
     public class Behaviour : Component
@@ -275,7 +265,6 @@ namespace UnityEngine
                     EngineLoop.Call(m, value ? "OnEnable" : "OnDisable");
             }
         }
-        public bool isActiveAndEnabled => enabledRaw && gameObject.activeInHierarchy;
     }
 
     public class MonoBehaviour : Behaviour
@@ -346,11 +335,9 @@ namespace UnityEngine
         internal static float frameDelta;
         internal static bool inFixed;
         public static float deltaTime => inFixed ? fixedDeltaTime : frameDelta * timeScale;
-        public static float unscaledDeltaTime => frameDelta;
         public static float fixedDeltaTime = 0.02f;
         public static float time { get; internal set; }
         public static float unscaledTime { get; internal set; }
-        public static float realtimeSinceStartup => unscaledTime;
         public static int frameCount { get; internal set; }
     }
 
@@ -631,8 +618,6 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Rect rect = new Rect(0, 0, 1920, 1080);
-        public Vector2 sizeDelta;
-        public Vector2 anchoredPosition;
     }
 
     public struct Rect

@@ -282,7 +282,6 @@ namespace UnityEngine
         [NonSerialized] readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         [NonSerialized] public readonly List<string> triggers = new List<string>();
         public void SetTrigger(string name) { triggers.Add(name); parameters[name] = true; }
-        public void ResetTrigger(string name) => parameters.Remove(name);
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
         public void SetFloat(string name, float value) => parameters[name] = value;
@@ -298,8 +297,8 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f, pitch = 1f, spatialBlend;
-        public bool loop, playOnAwake = true, mute;
+        public float volume = 1f, spatialBlend;
+        public bool loop;
         public bool isPlaying { get; private set; }
         [NonSerialized] public readonly List<(AudioClip clip, float volume)> oneShots = new List<(AudioClip, float)>();
         public void Play() => isPlaying = true;
@@ -325,7 +324,7 @@ namespace UnityEngine
     public class Material : Object
     {
         public Color color = Color.white;
-        public Vector2 mainTextureScale = Vector2.one;
+        public Vector2 mainTextureScale = new Vector2(1, 1);
         [NonSerialized] readonly Dictionary<string, float> floats = new Dictionary<string, float>();
         public Material() { }
         public Material(Material source) { name = source.name; color = source.color; mainTextureScale = source.mainTextureScale; foreach (var p in source.floats) floats[p.Key] = p.Value; }
@@ -339,7 +338,6 @@ namespace UnityEngine
         readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
         public void SetColor(string name, Color value) => colors[name] = value;
         public void SetFloat(int id, float value) { }
-        public Color GetColor(string name) => colors.TryGetValue(name, out var c) ? c : Color.white;
         internal void CopyTo(MaterialPropertyBlock other) { other.colors.Clear(); foreach (var p in colors) other.colors[p.Key] = p.Value; }
     }
 

@@ -34,7 +34,6 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
-        internal static void Loaded(Scene s) => sceneLoaded?.Invoke(s, LoadSceneMode.Single);
     }
 }
 
@@ -56,10 +55,7 @@ namespace UnityEngine.UI
         public float fillAmount = 1f;
     }
 
-    public class Selectable : EventSystems.UIBehaviour
-    {
-        public bool interactable = true;
-    }
+    public class Selectable : EventSystems.UIBehaviour { }
 
     public class Button : Selectable
     {
@@ -71,14 +67,13 @@ namespace UnityEngine.UI
     {
         public class SliderEvent : UnityEvent<float> { }
         public SliderEvent onValueChanged = new SliderEvent();
-        public float minValue = 0f, maxValue = 1f;
         float current;
         public float value
         {
             get => current;
             set
             {
-                float v = Mathf.Clamp(value, minValue, maxValue);
+                float v = Mathf.Clamp01(value);
                 if (v == current) return;
                 current = v;
                 onValueChanged.Invoke(v);
