@@ -201,6 +201,7 @@ namespace UnityEngine
             c.gameObject = this;
             components.Add(c);
             if (c is Collider col && !template) Physics.colliders.Add(col);
+            if (c is Rigidbody rb && !template) Physics.bodies.Add(rb);
         }
 
         public void SetActive(bool value)
@@ -534,6 +535,7 @@ namespace UnityEngine
                 Call(m, "OnDestroy");
             }
             if (c is Collider col) Physics.colliders.Remove(col);
+            if (c is Rigidbody rb) Physics.bodies.Remove(rb);
             c.destroyed = true;
         }
     }

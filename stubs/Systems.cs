@@ -244,7 +244,8 @@ namespace UnityEngine
     public static class Physics
     {
         internal static readonly List<Collider> colliders = new List<Collider>();
-        internal static void Reset() => colliders.Clear();
+        internal static readonly List<Rigidbody> bodies = new List<Rigidbody>();
+        internal static void Reset() { colliders.Clear(); bodies.Clear(); }
 
         internal static float SegmentDistance(Vector3 p, Vector3 a, Vector3 b)
         {
@@ -265,8 +266,8 @@ namespace UnityEngine
 
         internal static void Simulate(float dt)
         {
-            foreach (var go in EngineLoop.objects.ToArray())
-                if (go.activeInHierarchy && !go.destroyed && go.GetComponent<Rigidbody>() is Rigidbody rb) rb.Step(dt);
+            foreach (var rb in bodies.ToArray())
+                if (!rb.destroyed && rb.gameObject.activeInHierarchy) rb.Step(dt);
         }
     }
 
