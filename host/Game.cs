@@ -69,7 +69,7 @@ namespace Douququ.Host
 
         void BuildScene()
         {
-            var douququ = Obj("DouququManager", typeof(DouququManager));
+            Obj("DouququManager", typeof(DouququManager));
             var enemies = Obj("EnemyManager", typeof(EnemyManager)).GetComponent<EnemyManager>();
             var map = Obj("MapManager", typeof(MapManager)).GetComponent<MapManager>();
             var finder = Obj("PathFinder", typeof(PathFinder)).GetComponent<PathFinder>();
@@ -102,7 +102,7 @@ namespace Douququ.Host
             map.yuanshijitans.Add(altar);
 
             canvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas));
-            var audio = BuildAudio();
+            BuildAudio();
             var ui = BuildUI();
             BuildStudents(ui);
             BuildPanels(ui);
@@ -113,7 +113,7 @@ namespace Douququ.Host
             enemies.bluetestenemynumbers.Add(new EnemyNumber { enemy = enemies.testenemy2[0], minnum = 4, maxnum = 4, quanzhong = 10 });
         }
 
-        AudioManager BuildAudio()
+        void BuildAudio()
         {
             var audio = Obj("AudioManager", typeof(AudioManager), typeof(AudioSource), typeof(AudioSource)).GetComponent<AudioManager>();
             var sources = audio.GetComponents<AudioSource>();
@@ -128,7 +128,6 @@ namespace Douququ.Host
             audio.Music = Text("AudioSetting/Music");
             audio.UI = Text("AudioSetting/UI");
             audio.Soundeffect = Text("AudioSetting/Soundeffect");
-            return audio;
         }
 
         UIManager BuildUI()
@@ -260,7 +259,9 @@ namespace Douququ.Host
             for (float t = 0; t < seconds - 1e-4f && !EngineLoop.QuitRequested; t += Frame) EngineLoop.Step(Frame);
         }
 
-        public static T Find<T>() where T : Component => EngineLoop.SceneObjects.Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
+        /// <summary>The scene's first object of a type, as a button's or a field's target.</summary>
+        public static Component Find(Type type) => EngineLoop.SceneObjects.Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
+        public static T Find<T>() where T : Component => (T)Find(typeof(T));
 
         /// <summary>
         /// Carries out one typed command: <c>Type.Handler</c> (a button's handler on the scene's object),
@@ -286,7 +287,7 @@ namespace Douququ.Host
             int dot = w[0].IndexOf('.');
             if (dot < 0) return "unknown command: " + line;
             var type = Prefabs.TypeNamed(w[0].Substring(0, dot));
-            var target = EngineLoop.SceneObjects.Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
+            var target = Find(type);
             var method = type.GetMethod(w[0].Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
             if (target == null || method == null) return "no such handler: " + w[0];
             try { method.Invoke(target, null); }

@@ -106,7 +106,7 @@ namespace Douququ.Host
             int colon = left.IndexOf(':'), dot = left.LastIndexOf('.');
             string typeName = left.Substring(colon + 1, dot - colon - 1), fieldName = left.Substring(dot + 1);
             object target;
-            if (root == null) target = EngineLoop.SceneObjects.Select(g => g.GetComponent(TypeNamed(typeName))).First(c => c != null);
+            if (root == null) target = Game.Find(TypeNamed(typeName)) ?? throw new InvalidDataException("no scene object in " + line);
             else
             {
                 var holder = colon < 0 ? root : root.transform.Find(left.Substring(0, colon))?.gameObject ?? throw new InvalidDataException("no child in " + line);

@@ -10,6 +10,9 @@ using Xunit;
 
 namespace Douququ.Tests
 {
+    /// <summary>A damage event as Enemy.OnTakeDamage reports it (after DEF or MR, before shields).</summary>
+    public record Hit(Enemy Target, Enemy Source, DAMAGETYPE Type, float Damage);
+
     /// <summary>The host's scene for one test, with its own PlayerPrefs and battle history folder and the log kept.</summary>
     public class TestScene : IDisposable
     {
@@ -37,6 +40,14 @@ namespace Douququ.Tests
             enemy.spine.transform.localScale = faction == FACTION.BLUE ? new Vector3(-0.3f, 0.3f, 0.3f) : new Vector3(0.3f, 0.3f, 0.3f);
             EnemyManager.Instance.AddEnemy(go, faction);
             return enemy;
+        }
+
+        /// <summary>Every damage event of this scene from now on; a fresh scene starts with the static event empty.</summary>
+        public List<Hit> RecordHits()
+        {
+            var hits = new List<Hit>();
+            Enemy.OnTakeDamage += (t, src, type, d) => hits.Add(new Hit(t, src, type, d));
+            return hits;
         }
 
         /// <summary>Log lines that tell of an exception or a logged error.</summary>

@@ -13,16 +13,6 @@ namespace Douququ.Tests
     /// </summary>
     public class UnitsAcTests
     {
-        record Hit(Enemy Target, Enemy Source, DAMAGETYPE Type, float Damage);
-
-        // Every damage event of this scene; a fresh scene starts with the static event empty.
-        static List<Hit> Hits()
-        {
-            var hits = new List<Hit>();
-            Enemy.OnTakeDamage += (t, src, type, d) => hits.Add(new Hit(t, src, type, d));
-            return hits;
-        }
-
         static bool Is(Hit h, Enemy target, Enemy source, DAMAGETYPE type, float damage) =>
             h.Target == target && h.Source == source && h.Type == type && Math.Abs(h.Damage - damage) < 0.01f;
 
@@ -41,7 +31,7 @@ namespace Douququ.Tests
         public void JiutongOpensWithA28StrikeAndDropsAField()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var jiu = s.Spawn("Jiutong", FACTION.RED, At(5));
             var foe = s.Spawn("Mulie", FACTION.BLUE, At(6.5f));
             var buff = jiu.GetComponent<EnemyBUFF>();
@@ -69,7 +59,7 @@ namespace Douququ.Tests
         public void KuangmaishouweiHitsMagicAndReturns300()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var guard = s.Spawn("Kuangmaishouwei", FACTION.RED, At(5));
             var foe = s.Spawn("Mulie", FACTION.BLUE, At(6.5f));
             s.Wait(2.5f);
@@ -84,7 +74,7 @@ namespace Douququ.Tests
         public void LaiyinxiaobingShieldCancelsTheFirstHit()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var soldier = s.Spawn("Laiyinxiaobing", FACTION.RED, At(5));
             var foe = s.Spawn("Mulie", FACTION.BLUE, At(6.5f));
             s.Wait(0.1f);
@@ -107,7 +97,7 @@ namespace Douququ.Tests
         public void LianshenChainsDarkMagicAndLeavesAJiangshi()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var lian = s.Spawn("Lianshen", FACTION.RED, At(4));
             var first = s.Spawn("Mulie", FACTION.BLUE, At(7.5f));
             var second = s.Spawn("Mulie", FACTION.BLUE, At(8.5f, 5.5f));
@@ -131,7 +121,7 @@ namespace Douququ.Tests
         public void LiudanpaogeShellsOnceThenFightsClose()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var gunner = s.Spawn("Liudanpaoge", FACTION.RED, At(4));
             var a = s.Spawn("Mulie", FACTION.BLUE, At(7.5f));
             var b = s.Spawn("Mulie", FACTION.BLUE, At(7.8f, 5));
@@ -154,7 +144,7 @@ namespace Douququ.Tests
         public void LiuxuegouBleedsAndRefreshesWithoutResettingStacks()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var dog = s.Spawn("Liuxuegou", FACTION.RED, At(5));
             var foe = s.Spawn("Mulie", FACTION.BLUE, At(6.5f));
             WaitFor(s, () => hits.Any(h => h.Source == dog), 3);
@@ -177,7 +167,7 @@ namespace Douququ.Tests
         public void LuoShootsAndRootsItselfWithArmour()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var luo = s.Spawn("Luo", FACTION.RED, At(4));
             var foe = s.Spawn("Mulie", FACTION.BLUE, At(8));
             WaitFor(s, () => luo.iszifu, 2);
@@ -196,7 +186,7 @@ namespace Douququ.Tests
         public void MenHitsMagicAndTakesAFoeAlongWhenItFalls()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var men = s.Spawn("Men", FACTION.RED, At(5));
             var near = s.Spawn("Mulie", FACTION.BLUE, At(6.5f));
             var far = s.Spawn("Mulie", FACTION.BLUE, At(12, 8));
@@ -215,7 +205,7 @@ namespace Douququ.Tests
         public void MogutouSpeedsUpWhenHitWithEmptySp()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var shroom = s.Spawn("Mogutou", FACTION.RED, At(5));
             var foe = s.Spawn("Jiangshi", FACTION.BLUE, At(6.5f));
             var buff = shroom.GetComponent<EnemyBUFF>();
@@ -246,7 +236,7 @@ namespace Douququ.Tests
         public void MulieAlternatesItsTwoSwings()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var mulie = s.Spawn("Mulie", FACTION.RED, At(5));
             var foe = s.Spawn("Mulie", FACTION.BLUE, At(6.5f));
             s.Wait(5);
@@ -261,7 +251,7 @@ namespace Douququ.Tests
         public void NiuStunsAllAroundAfterThreeHitsAndLeavesAJiangshi()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var niu = s.Spawn("Niu", FACTION.RED, At(5));
             var a = s.Spawn("Mulie", FACTION.BLUE, At(6.5f));
             var b = s.Spawn("Mulie", FACTION.BLUE, At(6.6f, 5));
@@ -289,7 +279,7 @@ namespace Douququ.Tests
         public void PangbeiShootsDotsBlastsCloseFoesAndRages()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var pangbei = s.Spawn("Pangbei", FACTION.RED, At(4));
             var a = s.Spawn("Mulie", FACTION.BLUE, At(7));
             var b = s.Spawn("Mulie", FACTION.BLUE, At(7.3f, 5));
@@ -317,7 +307,7 @@ namespace Douququ.Tests
         public void PaoGodShellsSplashEveryFoeNearTheImpact()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var pao = s.Spawn("PaoGod", FACTION.RED, At(4));
             var a = s.Spawn("Mulie", FACTION.BLUE, At(8));
             var b = s.Spawn("Mulie", FACTION.BLUE, At(8.3f, 5));
@@ -334,7 +324,7 @@ namespace Douququ.Tests
         public void QiaokelichongBurnsWithMagicAndFire()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var bug = s.Spawn("Qiaokelichong", FACTION.RED, At(4));
             var foe = s.Spawn("Mulie", FACTION.BLUE, At(7.5f));
             WaitFor(s, () => hits.Any(h => h.Source == bug), 3);
@@ -347,7 +337,7 @@ namespace Douququ.Tests
         public void ReidChargesRagesAndRisesInASecondForm()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var reid = s.Spawn("Reid", FACTION.RED, At(4));
             var foe = s.Spawn("Jiangshi", FACTION.BLUE, At(9));
             var boss = reid.GetComponent<Reid>();
@@ -392,7 +382,7 @@ namespace Douququ.Tests
         public void SakazinuShootsOnlyFoesItHolds()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var boss = s.Spawn("Sakazinu", FACTION.RED, At(4));
             var shooter = s.Spawn("Qiaokelichong", FACTION.BLUE, At(7));
             var melee = s.Spawn("Mulie", FACTION.BLUE, At(9, 6));
@@ -408,7 +398,7 @@ namespace Douququ.Tests
         public void SakesiFiresFourBulletsWhenItsSpDrains()
         {
             using var s = new TestScene();
-            var hits = Hits();
+            var hits = s.RecordHits();
             var boss = s.Spawn("Sakesi", FACTION.RED, At(5));
             var foe = s.Spawn("Jiangshi", FACTION.BLUE, At(6.5f));
             var sakesi = boss.GetComponent<Sakesi>();
