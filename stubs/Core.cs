@@ -15,7 +15,6 @@ namespace UnityEngine
         internal bool destroyed;
 
         public virtual string name { get => objectName; set => objectName = value; }
-        public int GetInstanceID() => id;
 
         static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
         public static bool operator ==(Object a, Object b) => IsNull(a) && IsNull(b) || ReferenceEquals(a, b);
@@ -276,7 +275,7 @@ namespace UnityEngine
         {
             if (!gameObject.activeInHierarchy)
             {
-                Debug.LogError($"Coroutine couldn't be started because the the game object '{name}' is inactive!");
+                Debug.LogError($"StartCoroutine on '{name}': its object is not active, so nothing runs.");
                 return null;
             }
             var c = new Coroutine(this, routine);
@@ -404,6 +403,8 @@ namespace UnityEngine
             foreach (var g in tree)
                 foreach (var c in g.components.ToArray())
                 {
+                    // An animator that goes inactive starts again from its default state, its parameters and triggers cleared.
+                    if (!nowActive && c is Animator a) a.ResetState();
                     if (!(c is MonoBehaviour m) || m.destroyed) continue;
                     if (nowActive) { if (!m.awoken) Wake(m); else if (m.enabledRaw) Call(m, "OnEnable"); }
                     else
@@ -601,7 +602,6 @@ namespace UnityEngine
             get => parentRaw == null ? localPosition : parentRaw.TransformPoint(localPosition);
             set => localPosition = parentRaw == null ? value : parentRaw.InverseTransformPoint(value);
         }
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 forward => rotation * Vector3.forward;
         public Vector3 right => rotation * Vector3.right;

@@ -285,8 +285,8 @@ namespace UnityEngine
         public void SetTrigger(string name) { triggers.Add(name); parameters[name] = true; }
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
-        public void SetFloat(string name, float value) => parameters[name] = value;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo();
+        internal void ResetState() { parameters.Clear(); triggers.Clear(); }
     }
 
     public class AudioClip : Object
@@ -304,7 +304,6 @@ namespace UnityEngine
         [NonSerialized] public readonly List<(AudioClip clip, float volume)> oneShots = new List<(AudioClip, float)>();
         public void Play() => isPlaying = true;
         public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
         public void PlayOneShot(AudioClip clip, float volumeScale = 1f) => oneShots.Add((clip, volumeScale));
     }
 
@@ -330,7 +329,6 @@ namespace UnityEngine
         public Material() { }
         public Material(Material source) { name = source.name; color = source.color; mainTextureScale = source.mainTextureScale; foreach (var p in source.floats) floats[p.Key] = p.Value; }
         public void SetFloat(string name, float value) => floats[name] = value;
-        public void SetFloat(int id, float value) => floats[id.ToString()] = value;
         public float GetFloat(string name) => floats.TryGetValue(name, out var v) ? v : 0f;
     }
 
