@@ -302,21 +302,30 @@ namespace Douququ.Host
 
         static string PathUnder(Transform top, Transform t) => t == top ? t.name : t.parent == top ? t.name : PathUnder(top, t.parent) + "/" + t.name;
 
-        /// <summary>The visible panels with their texts, then the units on the field.</summary>
+        // A visible part by its text, an image by its sprite's name, and a part with neither and nothing visible under it by its name.
+        static void ShowPart(StringBuilder sb, Transform panel, Transform part)
+        {
+            if (!part.gameObject.activeSelf || Left(part)) return;
+            var text = part.GetComponent<TextMeshProUGUI>();
+            var image = part.GetComponent<Image>();
+            if (text != null && !string.IsNullOrEmpty(text.text)) sb.AppendLine($"  {PathUnder(panel, part)}: {text.text}");
+            else if (image != null) sb.AppendLine($"  {PathUnder(panel, part)}: <{(image.sprite == null ? "" : image.sprite.name)}>");
+            else if (text == null && !part.Cast<Transform>().Any(c => c.gameObject.activeSelf)) sb.AppendLine("  " + PathUnder(panel, part));
+            foreach (Transform child in part) ShowPart(sb, panel, child);
+        }
+
+        /// <summary>The screen: the visible panels with their visible parts, then the units on the field.</summary>
         public string Show()
         {
             var sb = new StringBuilder();
             var d = DouququManager.Instance;
-            sb.AppendLine($"round {d.round}  money {d.currentMoney:F0}  timescale {Time.timeScale}");
+            sb.AppendLine($"round {d.round}  money {d.currentMoney:F0}  timescale {Time.timeScale}  screen {Screen.width}x{Screen.height} {(Screen.fullScreen ? "fullscreen" : "windowed")}");
             foreach (Transform panel in canvas.transform)
             {
-                // A panel whose animator last played "退出" has left the screen; an empty one shows nothing.
+                // A panel whose animator last played "退出" has left the screen.
                 if (!panel.gameObject.activeSelf || Left(panel)) continue;
-                var texts = panel.GetComponentsInChildren<TextMeshProUGUI>().Where(t => !string.IsNullOrEmpty(t.text)).ToList();
-                var shown = panel.Cast<Transform>().Where(c => c.gameObject.activeSelf && !Left(c)).Select(c => c.name).ToList();
-                if (texts.Count == 0 && shown.Count == 0) continue;
-                sb.AppendLine("[" + panel.name + "]" + (texts.Count == 0 ? " " + string.Join(", ", shown) : ""));
-                foreach (var text in texts) sb.AppendLine($"  {PathUnder(panel, text.transform)}: {text.text}");
+                sb.AppendLine("[" + panel.name + "]");
+                foreach (Transform part in panel) ShowPart(sb, panel, part);
             }
             foreach (var (side, list) in new[] { ("RED", EnemyManager.Instance.RedEnemies), ("BLUE", EnemyManager.Instance.BlueEnemies) })
                 foreach (var unit in list.Where(u => u != null))

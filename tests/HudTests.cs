@@ -245,12 +245,14 @@ namespace Douququ.Tests
             bool full = Screen.fullScreen;
             s.Do("key F11");
             Assert.Equal(!full, Screen.fullScreen);
+            Assert.Contains(full ? "windowed" : "fullscreen", s.Game.Show());
             s.Do("key F11");
             Assert.Equal(full, Screen.fullScreen);
             foreach (var (w, h) in new[] { (1280, 960), (2560, 1440), (1920, 1080) })
             {
                 s.Do("key R");
                 Assert.Equal((w, h, full), (Screen.width, Screen.height, Screen.fullScreen));
+                Assert.Contains($"screen {w}x{h} {(full ? "fullscreen" : "windowed")}", s.Game.Show());
             }
 
             // Test mode: T held for 5 s turns it on.

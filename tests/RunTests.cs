@@ -124,6 +124,46 @@ namespace Douququ.Tests
         }
 
         [Fact]
+        public void ShowListsEveryScreenOfARoundWithItsParts()
+        {
+            using var s = new TestScene();
+            s.Do("UIManager.ZhujiemianToBattle");
+            s.Wait(2);
+            Assert.Contains("[Shangkeqili]", s.Game.Show());
+            s.Wait(6);
+            s.Do("UIManager.SelectLeft");
+            var screen = s.Game.Show();
+            Assert.Contains("[Kannuote]", screen);
+            Assert.Contains("  Red1/Image: <" + UI.RedImage1.sprite.name + ">", screen);
+            Assert.Contains("  Xueyuan/", screen);
+            Assert.Contains("  Dubo/Benjinbili/noall", screen);
+
+            s.Do("UIManager.SelectBenjinbili10", "UIManager.StartBattle");
+            s.Wait(1);
+            screen = s.Game.Show();
+            Assert.Contains("[Kaizhan]", screen);
+            Assert.DoesNotContain("[Kannuote]", screen);
+            s.Wait(2);
+            s.Do("SettingPause.Setting");
+            Assert.Contains("[settingUI]", s.Game.Show());
+            s.Do("SettingPause.ReturnGame");
+            screen = s.Game.Show();
+            Assert.Contains("[zantingjixu]\n  zhandoulunci: 1\n  x2\n  pause\n  set\n", screen.Replace("\r", ""));
+
+            for (int i = 0; i < 300 && !Round.xiayilun.activeInHierarchy; i++) s.Wait(1);
+            screen = s.Game.Show();
+            Assert.Contains(Round.ying.activeSelf ? "  ying" : "  shu", screen);
+            Assert.Contains("  xiayilun", screen);
+            Assert.DoesNotContain("  jieke", screen);
+
+            // The next round's selection panel shows again, although the last battle sent it off.
+            NextRound(s);
+            screen = s.Game.Show();
+            Assert.Contains("[Kannuote]", screen);
+            Assert.Contains("  Dubo/Xuanzeduiwu", screen);
+        }
+
+        [Fact]
         public void TheBattleEndsWhenASideIsWipedAndIsRecorded()
         {
             using var s = new TestScene();
