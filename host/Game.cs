@@ -300,18 +300,16 @@ namespace Douququ.Host
 
         static bool Left(Transform t) => t.GetComponent<Animator>()?.triggers.LastOrDefault() == "退出";
 
-        static string PathUnder(Transform top, Transform t) => t == top ? t.name : t.parent == top ? t.name : PathUnder(top, t.parent) + "/" + t.name;
-
         // A visible part by its text, an image by its sprite's name, and a part with neither and nothing visible under it by its name.
-        static void ShowPart(StringBuilder sb, Transform panel, Transform part)
+        static void ShowPart(StringBuilder sb, string path, Transform part)
         {
             if (!part.gameObject.activeSelf || Left(part)) return;
             var text = part.GetComponent<TextMeshProUGUI>();
             var image = part.GetComponent<Image>();
-            if (text != null && !string.IsNullOrEmpty(text.text)) sb.AppendLine($"  {PathUnder(panel, part)}: {text.text}");
-            else if (image != null) sb.AppendLine($"  {PathUnder(panel, part)}: <{(image.sprite == null ? "" : image.sprite.name)}>");
-            else if (text == null && !part.Cast<Transform>().Any(c => c.gameObject.activeSelf)) sb.AppendLine("  " + PathUnder(panel, part));
-            foreach (Transform child in part) ShowPart(sb, panel, child);
+            if (text != null && !string.IsNullOrEmpty(text.text)) sb.AppendLine($"  {path}: {text.text}");
+            else if (image != null) sb.AppendLine($"  {path}: <{(image.sprite == null ? "" : image.sprite.name)}>");
+            else if (text == null && !part.Cast<Transform>().Any(c => c.gameObject.activeSelf)) sb.AppendLine("  " + path);
+            foreach (Transform child in part) ShowPart(sb, path + "/" + child.name, child);
         }
 
         /// <summary>The screen: the visible panels with their visible parts, then the units on the field.</summary>
@@ -325,7 +323,7 @@ namespace Douququ.Host
                 // A panel whose animator last played "退出" has left the screen.
                 if (!panel.gameObject.activeSelf || Left(panel)) continue;
                 sb.AppendLine("[" + panel.name + "]");
-                foreach (Transform part in panel) ShowPart(sb, panel, part);
+                foreach (Transform part in panel) ShowPart(sb, part.name, part);
             }
             foreach (var (side, list) in new[] { ("RED", EnemyManager.Instance.RedEnemies), ("BLUE", EnemyManager.Instance.BlueEnemies) })
                 foreach (var unit in list.Where(u => u != null))

@@ -25,6 +25,11 @@ namespace Douququ.Tests
         static void PlayRound(TestScene s, string side = "SelectLeft", string stake = "SelectBenjinbili10")
         {
             s.Do("UIManager." + side, "UIManager." + stake, "UIManager.StartBattle");
+            AwaitSettlement(s);
+        }
+
+        static void AwaitSettlement(TestScene s)
+        {
             for (int i = 0; i < 300 && !(Round.xiayilun.activeInHierarchy || Round.jieke.activeInHierarchy); i++) s.Wait(1);
             Assert.True(Round.xiayilun.activeInHierarchy || Round.jieke.activeInHierarchy, "the round never settled");
         }
@@ -150,7 +155,7 @@ namespace Douququ.Tests
             screen = s.Game.Show();
             Assert.Contains("[zantingjixu]\n  zhandoulunci: 1\n  x2\n  pause\n  set\n", screen.Replace("\r", ""));
 
-            for (int i = 0; i < 300 && !Round.xiayilun.activeInHierarchy; i++) s.Wait(1);
+            AwaitSettlement(s);
             screen = s.Game.Show();
             Assert.Contains(Round.ying.activeSelf ? "  ying" : "  shu", screen);
             Assert.Contains("  xiayilun", screen);
