@@ -299,6 +299,8 @@ public class Jian : MonoBehaviour
         if (!isreviveinvincible)
         {
             enemy.isinvincible = false;
+            enemy.isxuanyunkangkangxing = false;
+            enemy.isdongjiekangxing = false;
         }
         // The extra 0.5 over MaxSP gives half a normal strike's worth of extra delay before the
         // next dash.

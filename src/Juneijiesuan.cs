@@ -127,11 +127,9 @@ public class Juneijiesuan : MonoBehaviour
         {
             AudioManager.Instance.Lose();
         }
-        // Both amount objects are activated here, but only the one whose text was set this round
-        // has a current value.
         yield return new WaitForSeconds(1f);
-        jiaqian.SetActive(true);
-        jianqian.SetActive(true);
+        jiaqian.SetActive(win);
+        jianqian.SetActive(!win);
         yield return new WaitForSeconds(2f);
         // The session ends after round 10 or when the balance is exactly 0. Otherwise the
         // next-round button is shown.

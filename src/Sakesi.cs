@@ -229,9 +229,7 @@ public class Sakesi : MonoBehaviour
         GameObject bullet = Instantiate(Bullet, inspoint.transform.position+new Vector3(0,0,0.5f), Quaternion.identity);
         GameObject bullet2 = Instantiate(Bullet, inspoint.transform.position + new Vector3(0, 0, -0.5f), Quaternion.identity);
         GameObject bullet3 = Instantiate(Bullet, inspoint.transform.position + new Vector3(0.5f, 0, 0), Quaternion.identity);
-        // The spawn offset of this westward bullet also includes +0.5 on z, unlike the other three
-        // bullets.
-        GameObject bullet4 = Instantiate(Bullet, inspoint.transform.position + new Vector3(-0.5f, 0, 0.5f), Quaternion.identity);
+        GameObject bullet4 = Instantiate(Bullet, inspoint.transform.position + new Vector3(-0.5f, 0, 0), Quaternion.identity);
         bullet.GetComponent<SakesiBullet>().Dir = Dir;
         bullet2.GetComponent<SakesiBullet>().Dir = Dir2;
         bullet3.GetComponent<SakesiBullet>().Dir = Dir3;

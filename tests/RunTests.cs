@@ -208,6 +208,14 @@ namespace Douququ.Tests
             Assert.True(XueyuanManager.Instance.wintimes.Sum() > studentWins);
             Assert.True(Round.xiayilun.activeSelf);
             Assert.False(Round.jieke.activeSelf);
+            // Only this round's amount is shown: at seed 1 a loss here, then a win on the right.
+            Assert.Equal(won, Round.jiaqian.activeSelf);
+            Assert.Equal(!won, Round.jianqian.activeSelf);
+            NextRound(s);
+            PlayRound(s, "SelectRight");
+            won = Money.WinFaction == FACTION.BLUE || Money.WinFaction == FACTION.BOTH;
+            Assert.Equal(won, Round.jiaqian.activeSelf);
+            Assert.Equal(!won, Round.jianqian.activeSelf);
         }
 
         [Fact]

@@ -385,6 +385,11 @@ namespace Douququ.Tests
             s.Wait(4.5f);
             Assert.True(unit.transform.position.x > a.transform.position.x);
             Assert.True(jian.flashsp.SP > 25);
+            // The dash's stun resistance ends with it.
+            unit.GetControlled(CONTROLTYPE.XUANYUN, 0.5f);
+            s.Wait(0.1f);
+            Assert.True(unit.isxuanyun);
+            s.Wait(0.5f);
 
             unit.currentHP = 0;
             s.Wait(0.2f);

@@ -399,20 +399,22 @@ namespace Douququ.Tests
         {
             using var s = new TestScene();
             var hits = s.RecordHits();
-            var boss = s.Spawn("Sakesi", FACTION.RED, At(5));
-            var foe = s.Spawn("Jiangshi", FACTION.BLUE, At(6.5f));
+            var boss = s.Spawn("Sakesi", FACTION.RED, At(6.5f));
+            // Still foes 1.2 away due north, south, east and west: one bullet for each.
+            var foes = new[] { At(6.5f, 5.7f), At(6.5f, 3.3f), At(7.7f), At(5.3f) }.Select(p => s.Spawn("Jiangshi", FACTION.BLUE, p)).ToArray();
+            foreach (var foe in foes) foe.BASEMOVESPEED = 0;
             var sakesi = boss.GetComponent<Sakesi>();
             s.Wait(0.1f);
             Assert.Equal(SPtype.AUTO, boss.GetComponent<EnemySP>().sptype);
             WaitFor(s, () => sakesi.skilleffect.activeSelf, 10.5f);
-            Assert.Contains(hits, h => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 380 - 20));
+            Assert.Contains(hits, h => foes.Any(foe => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 380 - 20)));
             Assert.InRange(sakesi.attackTimer, 7, 7.2f);
 
             s.Wait(1.1f);
             Assert.Equal(4, EngineLoop.SceneObjects.Count(g => g.GetComponent<SakesiBullet>() != null));
             Assert.InRange(sakesi.attackTimer, 1.9f, 2.2f);
             Assert.InRange(boss.GetComponent<EnemySP>().SP, 21.8f, 22.2f);
-            Assert.Contains(hits, h => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 1.5f * 380 - 20));
+            Assert.All(foes, foe => Assert.Contains(hits, h => Is(h, foe, boss, DAMAGETYPE.PHYSICAL, 1.5f * 380 - 20)));
             Assert.Empty(s.Errors);
         }
     }
