@@ -266,9 +266,18 @@ namespace Douququ.Host
         /// <summary>
         /// Carries out one typed command: <c>Type.Handler</c> (a button's handler on the scene's object),
         /// <c>slider Name value</c>, <c>key K</c>, <c>hold K</c>, <c>release K</c>, <c>wait N</c> or <c>show</c>.
-        /// Returns what the command prints.
+        /// Returns what the command prints; a type, number, key or slider that isn't known is answered by one line.
         /// </summary>
         public string Command(string line)
+        {
+            try { return Run(line); }
+            catch (Exception e) when (e is InvalidDataException || e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
+            {
+                return "not understood: " + line;
+            }
+        }
+
+        string Run(string line)
         {
             var w = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (w.Length == 0) return "";
@@ -280,7 +289,7 @@ namespace Douququ.Host
                 case "hold": Input.Hold(Key(w[1])); EngineLoop.Step(Frame); return "";
                 case "release": Input.Release(Key(w[1])); EngineLoop.Step(Frame); return "";
                 case "slider":
-                    var slider = typeof(AudioManager).GetField(w[1]).GetValue(Find<AudioManager>()) as Slider;
+                    var slider = typeof(AudioManager).GetField(w[1])?.GetValue(Find<AudioManager>()) as Slider ?? throw new ArgumentException(w[1]);
                     slider.value = float.Parse(w[2], CultureInfo.InvariantCulture);
                     return "";
             }

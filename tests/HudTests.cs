@@ -243,6 +243,8 @@ namespace Douququ.Tests
         {
             using var s = new TestScene();
             bool full = Screen.fullScreen;
+            // A type, number or key that isn't known is answered by a line, and the next command still runs.
+            foreach (var line in new[] { "Foo.Bar", "wait x", "key Nope" }) Assert.Equal("not understood: " + line, s.Game.Command(line));
             s.Do("key F11");
             Assert.Equal(!full, Screen.fullScreen);
             Assert.Contains(full ? "windowed" : "fullscreen", s.Game.Show());
