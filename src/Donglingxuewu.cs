@@ -143,7 +143,7 @@ public class Donglingxuewu : MonoBehaviour
         {
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
-                attackTimer = 0; yield return null;
+                attackTimer = 0; yield break;
             }
             Enemy en = target.GetComponent<Enemy>();
             //无魔弹次数
