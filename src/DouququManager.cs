@@ -46,11 +46,11 @@ public class DouququManager : MonoBehaviour
             if (Instance != this)
             {
                 Destroy(this.gameObject);
+                return;
             }
         }
 
-        // Every instance overwrites Instance here, even one that was just marked for destruction,
-        // so the last object to wake becomes Instance.
+        // Only the surviving instance reaches here, so Instance keeps the first manager.
         Instance = this;
     }
 
