@@ -74,8 +74,8 @@ public class EnemyManager : MonoBehaviour
 
 
     /// <summary>
-    /// The first instance survives scene loads. A later duplicate is destroyed, but the final
-    /// assignment still points Instance at that duplicate.
+    /// The first instance survives scene loads. A later duplicate is destroyed, and Instance
+    /// keeps pointing at the first instance.
     /// </summary>
     void Awake()
     {
@@ -87,6 +87,7 @@ public class EnemyManager : MonoBehaviour
         if (Instance != null && Instance != this)
         {
             Destroy(gameObject);
+            return;
         }
         Instance = this;
     }
