@@ -642,7 +642,7 @@ public class Jiesidun : MonoBehaviour
                 yield return new WaitForSeconds(0.2f);
 
 
-                Enemy targetenemy = target.GetComponent<Enemy>();
+                Enemy targetenemy = target != null ? target.GetComponent<Enemy>() : null;
 
                 if (target != null && targetenemy.alive)
 
@@ -698,7 +698,7 @@ public class Jiesidun : MonoBehaviour
 
                 yield return new WaitForSeconds(0.1f);
 
-                Enemy targetenemy = target.GetComponent<Enemy>();
+                Enemy targetenemy = target != null ? target.GetComponent<Enemy>() : null;
                 if (target != null && targetenemy.alive)
 
                 {
