@@ -211,8 +211,8 @@ public class Huoyouheti : MonoBehaviour
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // Waits one frame, then still deals damage.
-                yield return null;
+                // The swing is cancelled and no damage is dealt.
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             if (enemy.mabitimes == 0)
