@@ -255,9 +255,8 @@ public class Jian : MonoBehaviour
         }
 
         yield return new WaitForSeconds(0.2f);
-        // This dereferences closestTarget without the null check used above. If the target died
-        // during the 0.2 s wait, this throws and the coroutine stops before invincibility is
-        // cleared.
+        // The target may have died during the 0.2 s wait, so it is checked again here.
+        if (enemyMove.closestTarget != null)
         if (enemyMove.closestTarget.transform.position.x > this.gameObject.transform.position.x)
         {
             Instantiate(chuansuo[1], this.gameObject.transform.position + direction * 0.8f, Quaternion.identity);
