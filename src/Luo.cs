@@ -59,7 +59,10 @@ public class Luo : MonoBehaviour
     {
         if (enemy.isxuanyun || enemy.isdongjie)
         {
-            StopAllCoroutines();
+            if (attackcoroutine != null)
+            {
+                StopCoroutine(attackcoroutine);
+            }
             attackTimer = 0;
             atkmotivationtimer = 0f;
         }
@@ -101,7 +104,10 @@ public class Luo : MonoBehaviour
         if (enemy.alive == false && alive == true)
         {
             alive = false;
-            StopAllCoroutines();
+            if (attackcoroutine != null)
+            {
+                StopCoroutine(attackcoroutine);
+            }
         }
         // talent is never reset, so the aura triggers only once per unit, on the first frame
         // attackTimer is positive.
@@ -109,8 +115,8 @@ public class Luo : MonoBehaviour
         {
             talent = true;//天赋激活
             enemy.GetControlled(CONTROLTYPE.ZIFU, 20f);//给自己弄个20s的字符
-            // The +300 is taken back by Talent after 20s. StopAllCoroutines from stun, freeze or
-            // death also stops Talent, which leaves the bonus and the aura effect in place.
+            // The +300 is taken back by Talent after 20s. Stun, freeze or death stop only the
+            // attack coroutine, so Talent still removes the bonus and the aura effect.
             enemyBUFF.DEFADNUM += 300;//防御加成
             StartCoroutine(Talent());//天赋效果协程
             effect.SetActive(true);//播放光环特效
