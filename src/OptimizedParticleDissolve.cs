@@ -57,11 +57,11 @@ public class OptimizedParticleDissolve : MonoBehaviour
 
             var p = tempParticles[i];
             // 粒子生成时记录数据（使用startLifetime检测新粒子）
-            if (p.startLifetime == p.remainingLifetime)
+            if (p.startLifetime == p.remainingLifetime || particles[i].lifetime == 0f)
             {
                 particles[i] = new ParticleData
                 {
-                    startTime = currentTime,
+                    startTime = currentTime - (p.startLifetime - p.remainingLifetime),
                     lifetime = p.startLifetime,
                     startDissolveTime = Random.Range(0f, 0.8f),
                     dissolveDuration = Random.Range(0.5f, 1.5f)
