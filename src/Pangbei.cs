@@ -83,6 +83,7 @@ public class Pangbei : MonoBehaviour
             // Stops pending shots, skill damage and the skill effect, and clears both timers, so a
             // stunned or frozen unit never lands a queued hit.
             StopAllCoroutines();
+            skilleffect.SetActive(false);
             attackTimer = 0;
             atkmotivationtimer = 0;
         }
@@ -101,11 +102,11 @@ public class Pangbei : MonoBehaviour
         if (enemy.alive && enemyMove.closestTarget != null && enemyMove.closestTarget.GetComponent<Enemy>().alive && !PathFinder.Instance.IsObstacle(PathFinder.Instance.WorldToGrid(gameObject.transform.position))
             && !enemyMove.closestTarget.GetComponent<Enemy>().isUntargetable && Vector3.Distance(enemyMove.closestTarget.transform.position, gameObject.transform.position) < enemy.currentATDS && attackTimer <= 0 && !enemy.isxuanyun && !enemy.isdongjie)
         {
-            // Returning here also skips the timer countdowns and the half-health check below for
-            // this frame.
+            // A blocked stance unit does not attack this frame; the timer countdowns and the
+            // half-health check below still run.
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
-                return;
+                // No attack while blocked in stance.
             }
             else
             {
