@@ -296,8 +296,8 @@ public class PathFinder : MonoBehaviour
                 );
             case GridAlignmentMode.IntegerBased:
                 return new Vector2Int(
-                    Mathf.Clamp(Mathf.FloorToInt(worldPos.x), 0, gridSize.x - 1),
-                    Mathf.Clamp(Mathf.FloorToInt(worldPos.z), 0, gridSize.y - 1)
+                    Mathf.Clamp(Mathf.FloorToInt(worldPos.x / cellSize), 0, gridSize.x - 1),
+                    Mathf.Clamp(Mathf.FloorToInt(worldPos.z / cellSize), 0, gridSize.y - 1)
                 );
             default:
                 throw new System.ArgumentOutOfRangeException(nameof(alignmentMode));
