@@ -29,6 +29,7 @@ public class Shanbi : MonoBehaviour
     //天赋
     public float talentTimer;
     public bool isEffected;
+    private bool talentReverted;
     public AudioSource audioSource;
     void Start()
     {
@@ -127,11 +128,11 @@ public class Shanbi : MonoBehaviour
         }
 
         //如果天赋
-        if(isEffected && talentTimer <= 0)
+        if(isEffected && talentTimer <= 0 && !talentReverted)
         {
-            // Talent raises BASEPhysicalMiss but this lowers physicalMiss; how the two relate is
-            // decided in Enemy.
-            enemy.physicalMiss--;
+            // Undo the BASEPhysicalMiss raise from Talent once, when the boost ends.
+            enemy.BASEPhysicalMiss--;
+            talentReverted = true;
         }
 
         //对没有能力造成伤害的情况做处理
