@@ -219,7 +219,7 @@ public class Shanxuegui : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
 
             var targetScript = target.GetComponent<Enemy>();
