@@ -5,8 +5,8 @@ public class SuiguBuff : MonoBehaviour
     public float timer;
     private void Start()
     {
-        // Lowers defence by a flat 0.5 on arrival; the matching +0.5 runs only when the timer
-        // expires, not on the undead removal path.
+        // Lowers defence by a flat 0.5 on arrival; the matching +0.5 runs when the timer
+        // expires or when the unit becomes undead.
         gameObject.GetComponent<EnemyBUFF>().DEFAD -= 0.5f;
     }
     private void Update()
@@ -19,8 +19,9 @@ public class SuiguBuff : MonoBehaviour
             // place.
             Destroy(this);
         }
-        if (gameObject.GetComponent<Enemy>().isUndead)
+        else if (gameObject.GetComponent<Enemy>().isUndead)
         {
+            gameObject.GetComponent<EnemyBUFF>().DEFAD += 0.5f;
             Destroy(this);
         }
     }
