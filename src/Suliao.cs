@@ -207,7 +207,7 @@ public class Suliao : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
         if (enemy.mabitimes == 0)
         {
