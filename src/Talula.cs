@@ -516,18 +516,21 @@ public class Talula : MonoBehaviour
 
         // The burn lasts with timer 30; its visual is parented to the target's spine so it follows
         // the unit.
-        unit.AddComponent<Talulahuo>();
-        unit.GetComponent<Talulahuo>().timer = 30;
-        GameObject neweffect = Instantiate(fireeffect);
-        neweffect.transform.SetParent(unit.GetComponent<Enemy>().spine.transform);
-        neweffect.transform.localPosition = new Vector3(0, 0.7f, -0.4f);
-        neweffect.SetActive(true);
-        neweffect.AddComponent<AudioSource>();
-        neweffect.GetComponent<AudioSource>().clip = audioClip;
-        AudioManager.Instance.AddAudioSource(neweffect.GetComponent<AudioSource>());
-        neweffect.GetComponent<AudioSource>().Play();
+        if (unit != null)
+        {
+            unit.AddComponent<Talulahuo>();
+            unit.GetComponent<Talulahuo>().timer = 30;
+            GameObject neweffect = Instantiate(fireeffect);
+            neweffect.transform.SetParent(unit.GetComponent<Enemy>().spine.transform);
+            neweffect.transform.localPosition = new Vector3(0, 0.7f, -0.4f);
+            neweffect.SetActive(true);
+            neweffect.AddComponent<AudioSource>();
+            neweffect.GetComponent<AudioSource>().clip = audioClip;
+            AudioManager.Instance.AddAudioSource(neweffect.GetComponent<AudioSource>());
+            neweffect.GetComponent<AudioSource>().Play();
 
-        unit.GetComponent<Talulahuo>().effect = neweffect;
+            unit.GetComponent<Talulahuo>().effect = neweffect;
+        }
         yield return new WaitForSeconds(2.2f);
         fireskilleffect.SetActive(false);
 
