@@ -183,7 +183,7 @@ public class Tangguoche : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
 
             Enemy targetenemy = target.GetComponent<Enemy>();
