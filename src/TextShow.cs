@@ -93,8 +93,7 @@ public class TextShow : MonoBehaviour
         // 尝试解析数字
         if (long.TryParse(text, out long number))
         {
-            // The roll takes one frame-wait per integer. A value of 1000 takes about 30 seconds at
-            // 0.03 s each.
+            // The roll takes about 30 frame-waits of 0.03 s each, whatever the size of the value.
             StartCoroutine(ShowNumberWithPrefix(number, prefix));
         }
         else
@@ -179,11 +178,13 @@ public class TextShow : MonoBehaviour
         }
         
         // 从0开始逐渐增加到目标数字，创建数字滚动效果
-        for (long i = 0; i <= number; i++)
+        long stride = System.Math.Max(1, number / 30);
+        for (long i = 0; i < number; i += stride)
         {
             Text.text = currentPrefix + i.ToString();
             yield return new WaitForSecondsRealtime(interval); // 使用实时等待，忽略Time.timeScale
         }
+        Text.text = currentPrefix + number.ToString();
 
         isShowing = false;
     }
