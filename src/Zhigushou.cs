@@ -89,12 +89,10 @@ public class Zhigushou : MonoBehaviour
                 Vector3.Distance(enemyMove.closestTarget.transform.position, gameObject.transform.position) < enemy.currentATDS + 0.4f && attackTimer <= 0 &&
                 !enemy.isxuanyun && !enemy.isdongjie)
         {
-            if (enemy.iszhanli && enemyMove.BlockUnit != null)
+            if (!(enemy.iszhanli && enemyMove.BlockUnit != null))
             {
-                return;
+                Attack();
             }
-
-            Attack();
 
         }
 
