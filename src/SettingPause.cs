@@ -22,8 +22,7 @@ public class SettingPause : MonoBehaviour
     
     private void Awake()
     {
-        // The newest instance always ends up as Instance; an earlier one is destroyed only if it
-        // was already registered.
+        // A later instance is destroyed, and Instance keeps the first one.
         if (Instance == null)
         {
             Instance = this;
@@ -32,6 +31,7 @@ public class SettingPause : MonoBehaviour
         if (Instance != null && Instance != this)
         {
             Destroy(gameObject);
+            return;
         }
         Instance = this;
     }
