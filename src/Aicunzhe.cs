@@ -185,7 +185,7 @@ public class Aicunzhe : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             // A pending shock charge replaces the hit: no damage is dealt and one charge is used.

@@ -175,7 +175,7 @@ public class Baopochui : MonoBehaviour
                 if (enemy.iszhanli && enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0f;
-                    yield return null;
+                    yield break;
                 }
                 Enemy targetenemy = target.GetComponent<Enemy>();
                 if(enemy.mabitimes == 0)

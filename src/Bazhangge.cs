@@ -282,7 +282,7 @@ public class Bazhangge : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0f;
-            yield return null;
+            yield break;
         }
         // A shock charge is used even when the target has gone, because this check is not tied to
         // whether the target still exists.
@@ -340,7 +340,7 @@ public class Bazhangge : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             

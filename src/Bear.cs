@@ -178,7 +178,7 @@ public class Bear : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             // A shock charge stops the hit and one charge is used; damage lands only when no

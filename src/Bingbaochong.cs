@@ -150,7 +150,7 @@ public class Bingbaochong : MonoBehaviour
 			if (enemy.iszhanli && enemyMove.BlockUnit != null)
 			{
 				attackTimer = 0;
-				yield return null;
+				yield break;
 			}
 			Enemy targetenemy = target.GetComponent<Enemy>();
 			// While mabitimes is above zero, each attack only uses up one charge and deals no

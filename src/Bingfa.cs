@@ -233,7 +233,7 @@ public class Bingfa : MonoBehaviour
 		if (enemy.iszhanli && enemyMove.BlockUnit != null)
 		{
 			attackTimer = 0;
-			yield return null;
+			yield break;
 		}
 		if (enemy.mabitimes == 0 && target != null && target.GetComponent<Enemy>().alive)
 		{

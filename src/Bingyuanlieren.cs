@@ -162,7 +162,7 @@ public class Bingyuanlieren : MonoBehaviour
 		if (enemy.iszhanli && enemyMove.BlockUnit != null)
 		{
 			attackTimer = 0;
-			yield return null;
+			yield break;
 		}
 		// A shock charge makes this attack spend one charge and fire nothing.
 		if (enemy.mabitimes == 0)

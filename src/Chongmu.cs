@@ -208,11 +208,11 @@ public class Chongmu : MonoBehaviour
         yield return new WaitForSeconds(time * atkeffectrate * enemy.currentATI / enemy.BASEATI);
         aeffect.SetActive(true);
         yield return new WaitForSeconds(time * (1 - atkeffectrate) * enemy.currentATI / enemy.BASEATI);
-        // The yield only waits one frame; execution then carries on to the shot below.
+        // Held and blocked, the shot below is cancelled.
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0f;
-            yield return null;
+            yield break;
         }
 
 

@@ -176,8 +176,8 @@ public class Chuanciyu : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                // The yield only waits one frame; the hit still lands afterwards.
-                yield return null;
+                // The hit is cancelled and no damage is dealt.
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
 

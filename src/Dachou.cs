@@ -243,7 +243,8 @@ public class Dachou : MonoBehaviour
         if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
         {
             attackTimer = 0f;
-            yield return null;
+            aeffect.SetActive(false);
+            yield break;
         }
 
 
@@ -301,7 +302,8 @@ public class Dachou : MonoBehaviour
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                aeffect2.SetActive(false);
+                yield break;
             }
 
             Enemy targetEneny = target.GetComponent<Enemy>();

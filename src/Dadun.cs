@@ -150,7 +150,7 @@ public class Dadun : MonoBehaviour
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
 
 

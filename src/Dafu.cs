@@ -152,7 +152,7 @@ public class Dafu : MonoBehaviour
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
 
             Enemy targetEneny = target.GetComponent<Enemy>();

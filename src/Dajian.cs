@@ -187,7 +187,7 @@ public class Dajian : MonoBehaviour
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
 
             Enemy targetEneny = target.GetComponent<Enemy>();

@@ -316,10 +316,10 @@ public class Diaoling : MonoBehaviour
         yield return new WaitForSeconds(time * enemy.currentATI / enemy.BASEATI - 0.2f);
         aeffect.SetActive(true);
         yield return new WaitForSeconds(0.2f);
-        // yield return null only waits one frame; execution then continues to the shot below.
+        // Held and blocked, the shot below is cancelled.
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
-            attackTimer = 0; yield return null;
+            attackTimer = 0; aeffect.SetActive(false); yield break;
         }
         if (enemy.mabitimes == 0)
         {

@@ -129,7 +129,7 @@ public class Exingliu : MonoBehaviour
         {
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
-                attackTimer = 0; yield return null;
+                attackTimer = 0; yield break;
             }
             Enemy en = target.GetComponent<Enemy>();
             //无魔弹次数

@@ -172,8 +172,8 @@ public class Eyu: MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // yield return null only waits one frame; the hit still goes ahead afterwards.
-                yield return null;
+                // The hit is cancelled and no damage is dealt.
+                yield break;
             }
 
             Enemy targetEnemy = target.GetComponent<Enemy>();

@@ -243,8 +243,8 @@ public class Eyushushi : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // This waits one frame and does not stop the hit.
-                yield return null;
+                // The hit is cancelled.
+                yield break;
             }
 
             Enemy targetEnemy = target.GetComponent<Enemy>();
@@ -316,7 +316,7 @@ public class Eyushushi : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
 
             Enemy targetEnemy = target.GetComponent<Enemy>();

@@ -207,8 +207,8 @@ public class Famueyu : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // This waits one frame and does not stop the hit.
-                yield return null;
+                // The hit is cancelled.
+                yield break;
             }
 
             Enemy targetEnemy = target.GetComponent<Enemy>();

@@ -235,7 +235,7 @@ public class Feixue : MonoBehaviour
                 if (enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0;
-                    yield return null;
+                    yield break;
                 }
             }
 

@@ -298,7 +298,7 @@ public class Fengkui : MonoBehaviour
                 if (enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0;
-                    yield return null;
+                    yield break;
                 }
             }
 

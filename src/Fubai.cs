@@ -281,7 +281,7 @@ public class Fubai : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             // A paralysis charge (mabitimes) spends this hit on a shock effect instead of damage.

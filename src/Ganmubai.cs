@@ -202,7 +202,7 @@ public class Jiefangquan : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
 
 
@@ -551,7 +551,8 @@ public class Jiesidun : MonoBehaviour
                 if (enemy.iszhanli && enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0f;
-                    yield return null;
+                    aeffect1.SetActive(false);
+                    yield break;
                 }
 
                 if (enemy.mabitimes == 0 && target!=null)
@@ -651,7 +652,8 @@ public class Jiesidun : MonoBehaviour
                     if (enemy.iszhanli && enemyMove.BlockUnit != null)
                     {
                         attackTimer = 0f;
-                        yield return null;
+                        aeffect2.SetActive(false);
+                        yield break;
                     }
 
                     if (enemy.mabitimes == 0)

@@ -135,7 +135,7 @@ public class GouPro : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             if (enemy.mabitimes == 0)

@@ -145,7 +145,7 @@ public class Hongdao : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy enemy1 = target.GetComponent<Enemy>();
             // While mabitimes is above 0, the hit is replaced by a shock effect and one charge is

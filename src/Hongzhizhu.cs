@@ -153,7 +153,7 @@ public class Hongzhizhu : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy enemy1 = target.GetComponent<Enemy>();
             // While mabitimes is above 0, a shock effect replaces the hit and one charge is used

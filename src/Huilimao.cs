@@ -236,9 +236,8 @@ public class Huilimao : MonoBehaviour
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // Yields a single frame and then goes on to deal the hit; it does not cancel the
-                // attack.
-                yield return null;
+                // The swing is cancelled, so no hit lands and no SP is charged.
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             

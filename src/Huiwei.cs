@@ -196,8 +196,8 @@ public class Huiwei : MonoBehaviour
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // Waits one frame, then still lands the hit.
-                yield return null;
+                // The swing is cancelled and no hit lands.
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             

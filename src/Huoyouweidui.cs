@@ -206,8 +206,8 @@ public class Huoyouweidui : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // This only waits one frame; the code below still runs afterwards.
-                yield return null;
+                // The attack is cancelled; the code below does not run.
+                yield break;
             }
 
             Enemy enemyComponent = target.GetComponent<Enemy>();

@@ -204,7 +204,7 @@ public class Huoyouyingren : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
 
             Enemy enemyComponent = target.GetComponent<Enemy>();

@@ -328,8 +328,8 @@ public class Jian : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // This only waits a frame. It does not cancel, so damage still follows.
-                yield return null;
+                // This cancels the strike, so no damage follows.
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
             // While mabitimes is above zero, the strike deals no damage and consumes one charge

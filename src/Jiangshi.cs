@@ -152,8 +152,8 @@ public class Jiangshi : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // This only yields a frame. Damage still follows.
-                yield return null;
+                // This cancels the strike. No damage follows.
+                yield break;
             }
             Enemy enemy2 = target.GetComponent<Enemy>();
             // Each mabitimes charge replaces one strike's damage with a shock effect.

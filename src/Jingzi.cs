@@ -255,7 +255,7 @@ public class Jingzi : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             // While mabitimes is above zero, the attack is spent on a shock effect instead of a
             // bullet, using up one charge.

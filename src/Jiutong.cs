@@ -136,7 +136,7 @@ public class Jiutong : MonoBehaviour
                 if (enemy.iszhanli && enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0;
-                    yield return null;
+                    yield break;
                 }
                 Enemy e = target.GetComponent<Enemy>();
                 if (enemy.mabitimes == 0)
@@ -177,7 +177,7 @@ public class Jiutong : MonoBehaviour
                 if (enemy.iszhanli && enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0;
-                    yield return null;
+                    yield break;
                 }
                 Enemy e = enemyMove.closestTarget.GetComponent<Enemy>();
                 if (enemy.mabitimes == 0)

@@ -146,7 +146,7 @@ public class Kuangmaishouwei : MonoBehaviour
             if (enemy.iszhanli&&enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy e = target.GetComponent<Enemy>();
             if (enemy.mabitimes == 0)

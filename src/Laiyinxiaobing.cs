@@ -179,7 +179,7 @@ public class Laiyinxiaobing : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy enemyAcomponet = target.GetComponent<Enemy>();
             // Each shock charge uses up one attack with no damage; the hit lands only when no

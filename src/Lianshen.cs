@@ -235,7 +235,7 @@ public class Lianshen : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
 
         if (enemy.mabitimes == 0)

@@ -261,7 +261,7 @@ public class Liudanpaoge : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
 
 
@@ -326,7 +326,7 @@ public class Liudanpaoge : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy enemyAcomponet = target.GetComponent<Enemy>();
             if (enemy.mabitimes == 0)

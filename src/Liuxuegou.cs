@@ -144,9 +144,8 @@ public class Liuxuegou : MonoBehaviour
             if ((enemy.iszhanli) && (enemyMove.BlockUnit != null))//有障碍物
             {
                 attackTimer = 0;//直接取消攻击
-                // yield return null only waits a frame. The coroutine then goes on and still
-                // applies damage.
-                yield return null;
+                // The coroutine ends here, so no damage is applied.
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();//获取是否有挂载Enemy脚本
             // Each pending paralysis charge replaces one hit. A hit with charges left deals no

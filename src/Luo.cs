@@ -185,8 +185,8 @@ public class Luo : MonoBehaviour
         if ((enemy.iszhanli) && (enemyMove.BlockUnit != null))//有障碍物
         {
             attackTimer = 0;//直接取消攻击
-            // This only waits one frame, so the bolt can still be fired afterwards.
-            yield return null;
+            // The coroutine ends here, so no bolt is fired.
+            yield break;
         }
         if (enemy.mabitimes == 0)//检查麻痹次数
         {

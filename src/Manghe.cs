@@ -184,7 +184,7 @@ public class Manghe : MonoBehaviour
             if ((enemy.iszhanli) && (enemyMove.BlockUnit != null))//有障碍物
             {
                 attackTimer = 0;//直接取消攻击
-                yield return null;
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();//获取是否有挂载Enemy脚本
             if (enemy.mabitimes == 0)//检查麻痹次数

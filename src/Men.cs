@@ -150,8 +150,8 @@ public class Men : MonoBehaviour
             if ((enemy.iszhanli) && (enemyMove.BlockUnit != null))//有障碍物
             {
                 attackTimer = 0;//直接取消攻击
-                // This only waits a frame, so the magic hit below still happens.
-                yield return null;
+                // The coroutine ends here, so the magic hit below does not happen.
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();//获取是否有挂载Enemy脚本
             if (enemy.mabitimes == 0)//检查麻痹次数

@@ -215,7 +215,7 @@ public class Mogutou : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             
             Enemy _enemy = target.GetComponent<Enemy>();

@@ -163,7 +163,7 @@ public class Mulie : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             
             Enemy _enemy = target.GetComponent<Enemy>();

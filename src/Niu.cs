@@ -208,7 +208,7 @@ public class Niu : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             
             Enemy _enemy = target.GetComponent<Enemy>();

@@ -248,8 +248,8 @@ public class Pangbei : MonoBehaviour
     if (enemy.iszhanli && enemyMove.BlockUnit != null)
     {
         attackTimer = 0;
-        // Only delays one frame; the shot below can still fire.
-        yield return null;
+        // The shot is cancelled and nothing is fired.
+        yield break;
     }
 
     if (enemy.mabitimes == 0)

@@ -182,8 +182,9 @@ public class PaoGod : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // Only delays one frame; the shot below can still fire.
-                yield return null;
+                // The shot is cancelled.
+                Chutang.SetActive(false);
+                yield break;
             }
             if (target != null && target.GetComponent<Enemy>().alive)
             {

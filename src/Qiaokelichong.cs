@@ -175,8 +175,8 @@ public class Qiaokelichong : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            // Only delays one frame; the shot below can still fire.
-            yield return null;
+            // The shot is cancelled and nothing is fired.
+            yield break;
         }
         if (enemy.mabitimes == 0)
         {

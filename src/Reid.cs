@@ -261,9 +261,8 @@ public class Reid : MonoBehaviour
                 if (enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0;
-                    // yield return null only waits one frame, so a blocked boss still deals the
-                    // hit below.
-                    yield return null;
+                    // The coroutine ends here, so a blocked boss deals no hit.
+                    yield break;
                 }
             }
             Enemy e = target.GetComponent<Enemy>();

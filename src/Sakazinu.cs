@@ -190,8 +190,8 @@ public class Sakazinu : MonoBehaviour
             if (enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // Only a one-frame wait, so the shot still follows when the boss is blocked.
-                yield return null;
+                // The shot is cancelled when the boss is blocked.
+                yield break;
             }
         }
         if (enemy.mabitimes == 0)

@@ -185,8 +185,8 @@ public class Sakesi : MonoBehaviour
                 if (enemyMove.BlockUnit != null)
                 {
                     attackTimer = 0;
-                    // A one-frame wait only; the damage below still applies when blocked.
-                    yield return null;
+                    // The hit is cancelled; no damage applies when blocked.
+                    yield break;
                 }
             }
             Enemy e = target.GetComponent<Enemy>();

@@ -247,9 +247,9 @@ public class Shadao : MonoBehaviour
             //攻击处判断受到强制眩晕
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
-                // This yield only waits one frame; the hit below still lands after it.
+                // The hit is cancelled while under forced stun.
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             var targetScript = target.GetComponent<Enemy>();
 

@@ -182,7 +182,7 @@ public class Shanbi : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             var targetScript = target.GetComponent<Enemy>();
 

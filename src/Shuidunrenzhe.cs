@@ -246,7 +246,7 @@ public class Shuidunrenzhe : MonoBehaviour
             if(enemy.iszhanli && enemyMove.BlockUnit!=null)
             {
                 attackTimer=0;
-                yield return null;
+                yield break;
             }
             Enemy targetenemycomponent = target.GetComponent<Enemy>();
             // While mabitimes is above zero, each swing is consumed by a shock effect instead of

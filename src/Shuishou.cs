@@ -178,7 +178,7 @@ public class Shuishou : MonoBehaviour
             if(enemy.iszhanli && enemyMove.BlockUnit!=null)
             {
                 attackTimer=0;
-                yield return null;
+                yield break;
             }
             Enemy targetenemycomponent = target.GetComponent<Enemy>();
             if(enemy.mabitimes==0)

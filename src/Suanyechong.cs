@@ -168,7 +168,7 @@ public class Suanyechong : MonoBehaviour
         if(enemy.iszhanli && enemyMove.BlockUnit!=null)
         {
             attackTimer=0;
-            yield return null;
+            yield break;
         }
         // The projectile gets a snapshot of ATK and an aim point offset up and forward; a target
         // destroyed during the wind-up gets no shot.

@@ -279,7 +279,7 @@ public class Suigu : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
 
         // The target's position is read only at fire time; the projectile heads for that spot and
@@ -336,7 +336,7 @@ public class Suigu : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy targetenemy = target.GetComponent<Enemy>();
 

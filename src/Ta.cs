@@ -218,7 +218,7 @@ public class Ta : MonoBehaviour
         if(enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
 
         // A shot is fired only when mabitimes is zero; otherwise one charge is spent instead of

@@ -413,7 +413,7 @@ public class Talula : MonoBehaviour
         if(enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
 
 
@@ -472,7 +472,7 @@ public class Talula : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
 
             Enemy targetenemy = target.GetComponent<Enemy>();

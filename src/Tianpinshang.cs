@@ -235,7 +235,7 @@ public class Tianpinshang : MonoBehaviour
             {
                 
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
         
         // mabitimes counts pending paralysis hits. While it is above zero, each attack is spent on
@@ -302,7 +302,7 @@ public class Tianpinshang : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy _enemy = target.GetComponent<Enemy>();
 

@@ -302,7 +302,7 @@ public class vvan : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
             // mabitimes above zero consumes a shock charge instead of firing.
             if (enemy.mabitimes == 0)

@@ -353,7 +353,7 @@ public class Wang : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
         if (enemy.mabitimes == 0)
         {

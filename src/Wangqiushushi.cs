@@ -207,9 +207,8 @@ public class Wangqiushushi : MonoBehaviour
         if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            // yield return null only waits one frame; execution then carries on and can still
-            // fire.
-            yield return null;
+            // The shot is cancelled and nothing is fired.
+            yield break;
         }
         #endregion
 

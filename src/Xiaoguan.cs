@@ -185,11 +185,11 @@ public class Xiaoguan : MonoBehaviour
         if (target != null && target.GetComponent<Enemy>().alive == true)
         {
             #region 如果晕眩   硬直状态
-            // yield return null here delays by only one frame; damage is still applied afterwards.
+            // The swing is cancelled and no damage is dealt.
             if (enemy.iszhanli == true && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             #endregion
             Enemy targetenemy = target.GetComponent<Enemy>();

@@ -160,12 +160,11 @@ public class Xingjiuche : MonoBehaviour
         if (target != null && target.GetComponent<Enemy>().alive)
         {
 
-            // yield return null only waits one frame; execution then continues and the hit still
-            // lands.
+            // Blocked while iszhanli is set: the hit is cancelled.
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
 
             Enemy targetEnemy = target.GetComponent<Enemy>();

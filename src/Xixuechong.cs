@@ -160,11 +160,11 @@ public class Xixuechong : MonoBehaviour
         yield return new WaitForSeconds(time * (enemy.currentATI / enemy.BASEATI));
         if (target != null && target.GetComponent<Enemy>().alive)
         {
-            // yield return null only waits one frame; the hit still follows.
+            // Blocked while iszhanli is set: the hit is cancelled.
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
 
             Enemy targetEnemy = target.GetComponent<Enemy>();

@@ -215,7 +215,7 @@ public class Xueqiu : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0f;
-            yield return null;
+            yield break;
         }
 
         if (enemy.mabitimes == 0)
@@ -271,11 +271,11 @@ public class Xueqiu : MonoBehaviour
         yield return new WaitForSeconds(time * (1 - atkeffectrate) * (enemy.currentATI / enemy.BASEATI));
         if (target != null && target.GetComponent<Enemy>().alive)
         {
-            // yield return null only waits one frame; the hit still follows.
+            // Blocked while iszhanli is set: the hit is cancelled.
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0f;
-                yield return null;
+                yield break;
             }
 
             Enemy targetEnemy = target.GetComponent<Enemy>();

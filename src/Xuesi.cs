@@ -244,9 +244,8 @@ public class Xuesi : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            // This yield only waits one frame and does not stop the coroutine, so the shot can
-            // still go out afterwards.
-            yield return null;
+            // The shot is cancelled and nothing goes out.
+            yield break;
         }
         // Each mabitimes charge cancels one shot and plays the shock effect instead.
         if (enemy.mabitimes == 0)

@@ -176,8 +176,8 @@ public class Xulagujiaoche : MonoBehaviour
             if (this.enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                // The coroutine continues after this one-frame wait, so the hit still lands.
-                yield return null;
+                // The coroutine ends here, so the hit is cancelled.
+                yield break;
             }
             var enemy = target.GetComponent<Enemy>();
             if (this.enemy.mabitimes == 0)

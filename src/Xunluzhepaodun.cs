@@ -227,12 +227,11 @@ public class Xunluzhepaodun : MonoBehaviour
     }
     private IEnumerator WaitInstantiate(float time, GameObject target)
     {
-        // A yield return null only delays by one frame and does not stop the coroutine. After it,
-        // the shot still runs.
+        // If blocked while standing after the wait, the shot is cancelled.
         yield return new WaitForSeconds(time * enemy.currentATI / enemy.BASEATI);
         if(enemy.iszhanli && enemyMove.BlockUnit != null){
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
         // Each shock charge (mabitimes) replaces one attack with a shock effect. SP is spent only
         // when a shell is actually fired.
@@ -278,7 +277,7 @@ public class Xunluzhepaodun : MonoBehaviour
         {
             if(enemy.iszhanli && enemyMove.BlockUnit != null){
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy tg = target.GetComponent<Enemy>();
             if (enemy.mabitimes == 0)

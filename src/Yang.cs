@@ -156,10 +156,10 @@ public class Yang : MonoBehaviour
     private IEnumerator WaitInstantiate(float time, GameObject target)
     {
         yield return new WaitForSeconds(time * enemy.currentATI / enemy.BASEATI);
-        // A yield return null only waits one frame. The shot below still happens afterwards.
+        // Blocked while standing: the shot is cancelled.
         if(enemy.iszhanli && enemyMove.BlockUnit != null){
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
         // A pending shock charge replaces this shot with the shock effect and uses up one charge.
         if (enemy.mabitimes == 0)

@@ -175,10 +175,10 @@ public class Yibanzhiming : MonoBehaviour
         yield return new WaitForSeconds(time * enemy.currentATI / enemy.BASEATI);
         if (target != null && target.GetComponent<Enemy>().alive)
         {
-            // A yield return null only waits one frame. Damage is still applied after it.
+            // Blocked while standing: the hit is cancelled and no damage is dealt.
             if(enemy.iszhanli && enemyMove.BlockUnit != null){
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy tg = target.GetComponent<Enemy>();
             if (enemy.mabitimes == 0)

@@ -241,7 +241,7 @@ public class Yijia : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
 
         if (enemy.mabitimes == 0)

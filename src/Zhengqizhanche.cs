@@ -169,7 +169,7 @@ public class Zhengqizhanche : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy targetComponent = target.GetComponent<Enemy>();
 

@@ -190,7 +190,7 @@ public class Zhigushou : MonoBehaviour
         if(enemy.iszhanli && enemyMove.BlockUnit != null) 
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
 
         if (enemy.mabitimes == 0)

@@ -140,7 +140,7 @@ public class Zibaochong : MonoBehaviour
             if (enemy.iszhanli && enemyMove.BlockUnit != null)
             {
                 attackTimer = 0;
-                yield return null;
+                yield break;
             }
             Enemy enemyComponent = target.GetComponent<Enemy>();
             // While mabitimes is above zero, the hit is replaced by a shock effect and one charge

@@ -245,7 +245,7 @@ public class Zizai : MonoBehaviour
         if (enemy.iszhanli && enemyMove.BlockUnit != null)
         {
             attackTimer = 0;
-            yield return null;
+            yield break;
         }
         if (enemy.mabitimes == 0)
         {
