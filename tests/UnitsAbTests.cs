@@ -406,6 +406,22 @@ namespace Douququ.Tests
         }
 
         [Fact]
+        public void JianEndsItsDashWhenItsTargetFallsDuringIt()
+        {
+            using var s = new TestScene();
+            var unit = s.Spawn("Jian", FACTION.RED, At(5));
+            var a = s.Spawn("Dadun", FACTION.BLUE, At(6.2f));
+            s.Spawn("Dadun", FACTION.BLUE, At(11, 8.5f)).isUntargetable = true;
+            a.BASEHP = 100000;
+            for (int i = 0; i < 200 && !unit.isinvincible; i++) s.Wait(1 / 30f);
+            Assert.True(unit.isinvincible);
+            a.currentHP = 0;
+            s.Wait(1);
+            Assert.False(unit.isinvincible);
+            Assert.Empty(s.Errors);
+        }
+
+        [Fact]
         public void JiangshiTakesATenthOfTheDamage()
         {
             using var s = new TestScene();

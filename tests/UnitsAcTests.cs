@@ -179,6 +179,11 @@ namespace Douququ.Tests
             s.Wait(3);
             Assert.True(luo.iszifu);
             Assert.Contains(hits, h => Is(h, luo, foe, DAMAGETYPE.PHYSICAL, 170 * 0.05f));
+            // A stun while the armour lasts leaves its 20 s timer running.
+            luo.GetControlled(CONTROLTYPE.XUANYUN, 1);
+            s.Wait(18);
+            Assert.Equal(0, luo.GetComponent<EnemyBUFF>().DEFADNUM);
+            Assert.False(luo.GetComponent<Luo>().effect.activeSelf);
             Assert.Empty(s.Errors);
         }
 
@@ -294,6 +299,11 @@ namespace Douququ.Tests
             WaitFor(s, () => hits.Any(h => h.Source == pangbei && h.Damage == 1000), 6);
             Assert.All(hits.Where(h => h.Damage == 1000), h => Assert.Equal(DAMAGETYPE.MAGIC, h.Type));
             Assert.InRange(pangbei.GetComponent<Pangbei>().skilltimer, 9.2f, 9.5f);
+            // A stun while the blast shows puts its effect out.
+            Assert.True(pangbei.GetComponent<Pangbei>().skilleffect.activeSelf);
+            pangbei.GetControlled(CONTROLTYPE.XUANYUN, 0.5f);
+            s.Wait(1);
+            Assert.False(pangbei.GetComponent<Pangbei>().skilleffect.activeSelf);
 
             Assert.False(pangbei.GetComponent<Pangbei>().kuangbao.activeSelf);
             pangbei.TakeDamage(null, pangbei.currentHP - pangbei.BASEHP * 0.5f, DAMAGETYPE.REAL);

@@ -137,6 +137,11 @@ namespace Douququ.Tests
             Assert.Equal(0.26f * u.BASEATK, Dealt(u, foe, DAMAGETYPE.PHYSICAL).Single(), 1);
             Assert.NotNull(foe.GetComponent<SuiguBuff>());
             Assert.Equal(-0.5f, foe.GetComponent<EnemyBUFF>().DEFAD);
+            // An undead foe sheds the shell's mark and its defence comes back.
+            foe.isUndead = true;
+            s.Wait(0.1f);
+            Assert.Null(foe.GetComponent<SuiguBuff>());
+            Assert.Equal(0f, foe.GetComponent<EnemyBUFF>().DEFAD);
             u.currentHP = u.BASEHP * 0.4f;
             s.Wait(0.1f);
             Assert.Equal(0.5f, u.GetComponent<EnemyBUFF>().ATKAD);
