@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Douququ.Tests
 {
-    /// <summary>Issue 4: the field's own rules, the zone rings, the obstacles and the Yuanshijitan.</summary>
+    /// <summary>The field's own rules, the zone rings, the obstacles and the Yuanshijitan.</summary>
     public class FieldTests
     {
         static GameObject[] Rings => new[] { EnemyManager.Instance.Quan1, EnemyManager.Instance.Quan2, EnemyManager.Instance.Quan3, EnemyManager.Instance.Quan4, EnemyManager.Instance.Quan5 };

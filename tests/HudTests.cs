@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Douququ.Tests
 {
-    /// <summary>Issue 4: the battle HUD, watching the field, volumes, modes, the specification panel and the keys, as a player drives them.</summary>
+    /// <summary>The battle HUD, watching the field, volumes, modes, the specification panel and the keys, as a player drives them.</summary>
     public class HudTests
     {
         // A run from the menu up to the side selection (time stopped, panels shown).

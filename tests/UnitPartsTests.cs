@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Douququ.Tests
 {
-    /// <summary>Issue 4, jobs 8-10: what every unit carries, the blind box Manghe, and the effect helpers on their prefabs.</summary>
+    /// <summary>What every unit carries, the blind box Manghe, and the effect helpers on their prefabs.</summary>
     public class UnitPartsTests
     {
         static bool[] Shown(Element bar) => new[] { bar.Water.activeSelf, bar.Fire.activeSelf, bar.Dark.activeSelf, bar.San.activeSelf };

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Douququ.Tests
 {
-    /// <summary>Unit types Fubai to Jingzi (issue 6): each one spawned against a foe shows its own effect.</summary>
+    /// <summary>Unit types Fubai to Jingzi: each one spawned against a foe shows its own effect.</summary>
     public class UnitsAbTests
     {
         static bool Near(float a, float b) => System.Math.Abs(a - b) < 0.01f;

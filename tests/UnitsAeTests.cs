@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Douququ.Tests
 {
-    /// <summary>Unit types Xiaoguan to Zizai (issue 9): each one against a foe in the host's scene.</summary>
+    /// <summary>Unit types Xiaoguan to Zizai: each one against a foe in the host's scene.</summary>
     public class UnitsAeTests
     {
         record Hit(Enemy Target, Enemy Source, DAMAGETYPE Type, float Damage, float Distance, float At);
