@@ -83,12 +83,14 @@ public class Hongmao : MonoBehaviour
             && !PathFinder.Instance.IsObstacle(PathFinder.Instance.WorldToGrid(gameObject.transform.position))
             && Vector3.Distance(enemyMove.closestTarget.transform.position, gameObject.transform.position) < enemy.currentATDS + 0.4f && attackTimer <= 0.0f && !enemy.isxuanyun && !enemy.isdongjie)
         {
-            // Returning early also skips the countdown, regeneration and death check for this
-            // frame.
-            if (enemy.iszhanli && enemyMove.BlockUnit != null) return;
-            Attack();
-            attackTimer = enemy.currentATI;
-            atkmotivationtimer = atkmotivationtime;
+            // A held, blocked unit does not attack; the countdown, regeneration and death check
+            // below still run.
+            if (!(enemy.iszhanli && enemyMove.BlockUnit != null))
+            {
+                Attack();
+                attackTimer = enemy.currentATI;
+                atkmotivationtimer = atkmotivationtime;
+            }
         }
         if (attackTimer > 0f)
         {

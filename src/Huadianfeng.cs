@@ -77,11 +77,13 @@ public class Huadianfeng : MonoBehaviour
             && !PathFinder.Instance.IsObstacle(PathFinder.Instance.WorldToGrid(gameObject.transform.position))
             && Vector3.Distance(enemyMove.closestTarget.transform.position, gameObject.transform.position) < enemy.currentATDS + 0.4f && isEffected && attackTimer <= 0.0f && !enemy.isxuanyun && !enemy.isdongjie)
         {
-            // This return also skips the drain and aura for this frame.
-            if (enemy.iszhanli && enemyMove.BlockUnit != null) return;
-            Attack();
-            attackTimer = enemy.currentATI;
-            atkmotivationtimer = atkmotivationtime;
+            // A held, blocked unit does not attack; the drain and aura below still run.
+            if (!(enemy.iszhanli && enemyMove.BlockUnit != null))
+            {
+                Attack();
+                attackTimer = enemy.currentATI;
+                atkmotivationtimer = atkmotivationtime;
+            }
         }
         if (attackTimer > 0f)
         {
