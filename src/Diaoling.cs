@@ -90,6 +90,7 @@ public class Diaoling : MonoBehaviour
         if (enemy.isxuanyun || enemy.isdongjie)
         {
             StopAllCoroutines();
+            aeffect.SetActive(false);
             attackTimer = 0;
             atkmotivationtimer = 0;
         }

@@ -68,6 +68,7 @@ public class PaoGod : MonoBehaviour
             // Stops pending shots and clears both timers, so a stunned or frozen unit never lands
             // a queued hit.
             StopAllCoroutines();
+            Chutang.SetActive(false);
             attackTimer = 0;
             atkmotivationtimer = 0;
         }
