@@ -214,8 +214,8 @@ public class Jian : MonoBehaviour
     }
 
     /// <summary>
-    /// The dash grants invincibility and stun/freeze resistance. Only invincibility is cleared by
-    /// WaitFlash; the two resistance flags stay set.
+    /// The dash grants invincibility and stun/freeze resistance; WaitFlash clears all three when
+    /// the dash ends.
     /// </summary>
     void Skill()
     {
