@@ -104,11 +104,7 @@ public class Pangbei : MonoBehaviour
         {
             // A blocked stance unit does not attack this frame; the timer countdowns and the
             // half-health check below still run.
-            if (enemy.iszhanli && enemyMove.BlockUnit != null)
-            {
-                // No attack while blocked in stance.
-            }
-            else
+            if (!(enemy.iszhanli && enemyMove.BlockUnit != null))
             {
                 Attack();
             }
