@@ -12,16 +12,11 @@ public class SuiguBuff : MonoBehaviour
     private void Update()
     {
         timer -= Time.deltaTime;
-        if (timer <= 0)
+        if (timer <= 0 || gameObject.GetComponent<Enemy>().isUndead)
         {
             gameObject.GetComponent<EnemyBUFF>().DEFAD += 0.5f;
             // Destroy(this) removes only this component, leaving the unit and its EnemyBUFF in
             // place.
-            Destroy(this);
-        }
-        else if (gameObject.GetComponent<Enemy>().isUndead)
-        {
-            gameObject.GetComponent<EnemyBUFF>().DEFAD += 0.5f;
             Destroy(this);
         }
     }
