@@ -565,8 +565,8 @@ public class Enemy : MonoBehaviour
                         if (currentPhysicalShield > finalphysicaldamage * physicalDecrease - currentAllShield)
                         {
                             //所有护盾被破除
+                            currentPhysicalShield -= finalphysicaldamage * physicalDecrease - currentAllShield;
                             currentAllShield = 0;
-                            currentPhysicalShield -= finalphysicaldamage * physicalDecrease;
                             break;
                         }
                         else
@@ -649,8 +649,8 @@ public class Enemy : MonoBehaviour
                     {
                         if (currentMagicShield > finalmagicdamage * magicDecrease - currentAllShield)
                         {
+                            currentMagicShield -= finalmagicdamage * magicDecrease - currentAllShield;
                             currentAllShield = 0;
-                            currentMagicShield -= finalmagicdamage * magicDecrease;
                             break;
                         }
                         else
@@ -764,8 +764,8 @@ public class Enemy : MonoBehaviour
                         if (currentPhysicalShield > finalphysicaldamage * physicalDecrease - currentAllShield)
                         {
                             //所有护盾被破除
+                            currentPhysicalShield -= finalphysicaldamage * physicalDecrease - currentAllShield;
                             currentAllShield = 0;
-                            currentPhysicalShield -= finalphysicaldamage * physicalDecrease;
                             break;
                         }
                         else
@@ -848,8 +848,8 @@ public class Enemy : MonoBehaviour
                     {
                         if (currentMagicShield > finalmagicdamage * magicDecrease - currentAllShield)
                         {
+                            currentMagicShield -= finalmagicdamage * magicDecrease - currentAllShield;
                             currentAllShield = 0;
-                            currentMagicShield -= finalmagicdamage * magicDecrease;
                             break;
                         }
                         else
@@ -958,8 +958,8 @@ public class Enemy : MonoBehaviour
                         if (currentPhysicalShield > finalphysicaldamage * physicalDecrease - currentAllShield)
                         {
                             //所有护盾被破除
+                            currentPhysicalShield -= finalphysicaldamage * physicalDecrease - currentAllShield;
                             currentAllShield = 0;
-                            currentPhysicalShield -= finalphysicaldamage * physicalDecrease;
                             break;
                         }
                         else
@@ -1035,8 +1035,8 @@ public class Enemy : MonoBehaviour
                     {
                         if (currentMagicShield > finalmagicdamage * magicDecrease - currentAllShield)
                         {
+                            currentMagicShield -= finalmagicdamage * magicDecrease - currentAllShield;
                             currentAllShield = 0;
-                            currentMagicShield -= finalmagicdamage * magicDecrease;
                             break;
                         }
                         else

@@ -41,6 +41,21 @@ namespace Douququ.Tests
             Assert.Equal(0, unit.currentATKtimesShield);
             Assert.Equal(100, unit.currentAllShield, 3);
             Assert.Equal(hp - 25, unit.currentHP, 3);
+
+            // A shared shield that breaks passes only the rest of the hit to the typed shield, in
+            // each damage path.
+            unit.currentMR = 0;
+            foreach (var type in new[] { DAMAGETYPE.PHYSICAL, DAMAGETYPE.MAGIC })
+            {
+                foreach (var hit in new System.Action[] { () => unit.TakeDamage(null, 100, type), () => unit.TakeDamage(null, 100, type, 0), () => unit.TakeDamageDot(null, 100, type) })
+                {
+                    unit.currentAllShield = 30;
+                    unit.currentPhysicalShield = unit.currentMagicShield = 200;
+                    hit();
+                    Assert.Equal(0, unit.currentAllShield);
+                    Assert.Equal(130, type == DAMAGETYPE.PHYSICAL ? unit.currentPhysicalShield : unit.currentMagicShield, 3);
+                }
+            }
         }
 
         [Fact]
