@@ -1595,9 +1595,13 @@ public class Enemy : MonoBehaviour
         // 恢复原始位置
         spine.transform.localPosition = startPos;
         shockCoroutine = null;
-        // The animation is unpaused through the same trigger used after stun.
-        animator.SetTrigger("Xuanyun");
-        // 恢复动画
-        animator.speed = 1f;
+        // The animation is unpaused through the same trigger used after stun, unless a stun or
+        // freeze still holds it.
+        if (!isxuanyun && !isdongjie)
+        {
+            animator.SetTrigger("Xuanyun");
+            // 恢复动画
+            animator.speed = 1f;
+        }
     }
 }

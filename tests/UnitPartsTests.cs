@@ -84,6 +84,14 @@ namespace Douququ.Tests
             s.Wait(0.5f);
             Assert.True(blue.spine.transform.localPosition.magnitude < 1e-4f);
             Assert.Equal(1f, anim.speed);
+            // A shake that ends during a stun leaves the animator paused.
+            blue.GetControlled(CONTROLTYPE.XUANYUN, 2);
+            blue.TriggerShockEffect();
+            anim.triggers.Clear();
+            s.Wait(0.7f);
+            Assert.Equal(0f, anim.speed);
+            Assert.DoesNotContain("Xuanyun", anim.triggers);
+            blue.RemoveControl(CONTROLTYPE.XUANYUN);
             blue.mabitimes = 0;
             s.Wait(0.05f);
             Assert.False(blue.mabi.activeSelf);
