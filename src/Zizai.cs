@@ -419,10 +419,13 @@ public class Zizai : MonoBehaviour
     IEnumerator WaitCrossBomb(GameObject unit)
     {
         yield return new WaitForSeconds(crossinstime);
-        GameObject spawn = Instantiate(Cross, unit.transform.position, Quaternion.identity);
-        spawn.GetComponent<ZizaiSkill>().atk = enemy.currentATK;
-        spawn.GetComponent<ZizaiSkill>().enemy = enemy;
-        spawn.GetComponent<ZizaiSkill>().target = enemyMove.target;
+        if (unit != null)
+        {
+            GameObject spawn = Instantiate(Cross, unit.transform.position, Quaternion.identity);
+            spawn.GetComponent<ZizaiSkill>().atk = enemy.currentATK;
+            spawn.GetComponent<ZizaiSkill>().enemy = enemy;
+            spawn.GetComponent<ZizaiSkill>().target = enemyMove.target;
+        }
         yield return new WaitForSeconds(1f);
         Weidijingtianbenti.SetActive(false);
         Weidijingtianyings[0].SetActive(false);
